@@ -1,0 +1,70 @@
+/*
+ * Holds a raw pointer to a native MDT_Ausfallschluessel object and hands it out as an IntPtr or
+ * typed pointer. ReleaseNativeInstance receives it on both dispose paths. It starts null, so the
+ * getters return IntPtr.Zero or null until assigned.
+ */
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Torderel.Framework;
+
+namespace Torderel.Pws.Lug.Wrap
+{
+	/// <summary>
+	/// C++ Klasse MDT_Ausfallschluessel
+	/// </summary>
+	public partial class MdtAusfallschluesselNativeBase: Torderel.Pws.Lug.Wrap.WrapperBase, IDisposable
+	{
+		private bool disposed;
+
+		private unsafe global::MDT_Ausfallschluessel* nativeInstance;
+
+		private void DestroyNativeInstance()
+		{
+			this.ReleaseNativeInstance();
+		}
+
+		public override unsafe IntPtr GetWrappedNativeInstance()
+		{
+			return (IntPtr)((void*)((byte*)this.nativeInstance));
+		}
+
+		public unsafe global::MDT_Ausfallschluessel* GetTypedWrappedNativeInstance()
+		{
+			return this.nativeInstance;
+		}
+
+		protected unsafe MdtAusfallschluesselNativeBase()
+		{
+			this.nativeInstance = null;
+			this.disposed = false;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			// With A_0 true the release runs and the method returns at once; base.Finalize belongs
+			// only to the false path.
+			if (A_0)
+			{
+				this.ReleaseNativeInstance();
+				return;
+			}
+			// The try makes base.Finalize run even if the release throws.
+			try
+			{
+                this.ReleaseNativeInstance();
+			}
+			finally
+			{
+                base.Finalize();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

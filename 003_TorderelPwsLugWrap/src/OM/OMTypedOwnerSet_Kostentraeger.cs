@@ -1,0 +1,76 @@
+/*
+ * Gives the Kostentraeger owner set a type of its own. It holds an untyped OMOwnerSet and converts
+ * back to it and to each ancestor, OMStorableSet, OMDataType and OMObject, by one Base step per
+ * level. The native RecordHandle pointer lives in the inherited wrapper, and disposing this object
+ * also disposes the held set.
+ */
+using System;
+using System.Runtime.ExceptionServices;
+using System.Security;
+
+using Torderel.Pws.Lug.Wrap;
+
+namespace Torderel.Pws.Lug.Wrap.OM
+{
+    /// <remarks>
+    /// This class is a type-save set of aggregates of the type .
+    /// <br><b> Type = </b></br><table><tr><td><font color="#800080">class</font> OMTypedOwnerSet_Kostentraeger</td></tr><tr><td><font color="#800080">{</font></td></tr><tr><td><font color="#008080">&nbsp;&nbsp;&nbsp;&nbsp;OMOwnerSet</font>&nbsp;&nbsp;  Kostentraeger::<font color="#008080">tSet</font>;</td></tr><tr><td><font color="#800080">};</font></td></tr></table>
+    /// </remarks>
+    public class OMTypedOwnerSet_Kostentraeger : KostentraegerOwnerSetWrapper
+    {
+        /// <summary>Internal pointer to managed type.</summary>
+        private OMOwnerSet @base;
+
+        #region constructor section
+        protected OMTypedOwnerSet_Kostentraeger() { }
+        #endregion
+
+        #region cast operations
+        public static implicit operator OMOwnerSet(OMTypedOwnerSet_Kostentraeger inst)
+        {
+            // A null typed set converts to null at every level.
+            if (object.ReferenceEquals(null, inst)) return null;
+            return inst.@base;
+        }
+
+        public static implicit operator OMStorableSet(OMTypedOwnerSet_Kostentraeger inst)
+        {
+            if (object.ReferenceEquals(null, inst)) return null;
+            // With a null held set, reading Base throws NullReferenceException here and in the
+            // deeper conversions; OMStorableSet is the type Attach takes.
+            return inst.@base.Base;
+        }
+
+        public static implicit operator OMDataType(OMTypedOwnerSet_Kostentraeger inst)
+        {
+            if (object.ReferenceEquals(null, inst)) return null;
+            return inst.@base.Base.Base;
+        }
+
+        public static implicit operator OMObject(OMTypedOwnerSet_Kostentraeger inst)
+        {
+            if (object.ReferenceEquals(null, inst)) return null;
+            return inst.@base.Base.Base.Base;
+        }
+        #endregion
+
+        #region accessors
+        public OMOwnerSet Base
+		{
+            get { return @base; }
+		}
+        #endregion
+
+        #region methodes
+        protected override void DisposeBaseTypes()
+        {
+            // Disposes the held set through IDisposable and skips it when null, so a set without
+            // one disposes without error here.
+            IDisposable disp_Base = @base;
+            if (disp_Base != null) disp_Base.Dispose();
+
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,15 @@
+/*
+ * Holds no state; its protected constructor allows creation only through subclasses or reflection.
+ */
+namespace Torderel.Pws.Lug.Wrap.TL
+{
+    /// <summary>
+    /// Klasse TLProgVariantenInfo
+    /// </summary>
+    public class TLProgVariantenInfo
+    {
+        protected TLProgVariantenInfo()
+        {
+        }
+    }
+}

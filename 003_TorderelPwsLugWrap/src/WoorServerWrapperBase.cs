@@ -1,0 +1,52 @@
+/*
+ * Holds the typed pointer to a native WOORServer, starting null, and returns it raw for generic
+ * native calls or typed for direct use. Both Dispose and InternalDispose end in bzk, and the
+ * disposing argument is ignored.
+ */
+namespace Torderel.Pws.Lug.Wrap
+{
+    using System;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    public partial class WoorServerWrapperBase : WrapperBase, IDisposable
+    {
+        private bool disposed;
+
+        private unsafe WOORServer* nativeInstance;
+
+        private void InternalDispose()
+        {
+            bzk();
+        }
+
+        public override unsafe IntPtr GetWrappedNativeInstance()
+        {
+            // The raw IntPtr form is what the registry and GetOrCreateWrapper work with.
+            return (IntPtr)(void*)nativeInstance;
+        }
+
+        public unsafe WOORServer* GetTypedWrappedNativeInstance()
+        {
+            return nativeInstance;
+        }
+
+        protected unsafe WoorServerWrapperBase()
+        {
+            nativeInstance = null;
+            disposed = false;
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            bzk();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

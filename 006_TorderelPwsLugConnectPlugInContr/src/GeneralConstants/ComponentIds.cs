@@ -1,0 +1,11 @@
+/*
+ * Component identifier strings for Lug and LugCompact, shared as constants.
+ */
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+{
+    public static class ComponentIds
+    {
+        public const string Lug = "P0000000";
+        public const string LugCompact = "P0000041";
+    }
+}

@@ -1,0 +1,11 @@
+/*
+ * Holds the product numbers of the two payroll programs as strings.
+ */
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+{
+    public static class ProgramNumbers
+    {
+        public const string Lug = "301";
+        public const string LugCompact = "304";
+    }
+}
