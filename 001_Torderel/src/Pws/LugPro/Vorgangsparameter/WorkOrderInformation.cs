@@ -1,0 +1,9 @@
+namespace Torderel.Pws.LugPro.Vorgangsparameter
+{
+    /// <summary>
+    /// Nutzdaten der Vorgangsschnittstelle IWorkOrderHandler.
+    /// </summary>
+    public class WorkOrderInformation
+    {
+    }
+}
