@@ -51,8 +51,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // The disposing branch tears down at once. The other branch is the finalizer path,
-            // where try/finally makes the base step run after teardown, even if teardown throws.
+            // The disposing branch tears down at once.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -65,7 +64,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

@@ -48,15 +48,12 @@ namespace Torderel.Pws.Lug.Wrap
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// When A_0 is false the release is wrapped in try, so base.Finalize is always called
-			// afterwards.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

@@ -49,15 +49,12 @@ namespace Torderel.Pws.Lug.Wrap
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// When A_0 is false the release runs in try, so base.Finalize follows even if
-			// releasing throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

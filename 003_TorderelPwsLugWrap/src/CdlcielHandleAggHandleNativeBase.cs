@@ -48,15 +48,12 @@ namespace Torderel.Pws.Lug.Wrap
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// With A_0 false the release is inside try, so base.Finalize is still reached if it
-			// throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

@@ -48,15 +48,12 @@ namespace Torderel.Pws.Lug.Wrap
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// When A_0 is false the release sits inside try, so base.Finalize still runs if
-			// releasing throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

@@ -51,8 +51,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal destroys the native instance directly. The finalizer path does the
-            // same inside try/finally so the base step runs even on failure.
+            // Explicit disposal destroys the native instance directly.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -65,7 +64,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

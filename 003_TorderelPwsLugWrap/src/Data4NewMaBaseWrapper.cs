@@ -51,8 +51,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Both paths destroy the native instance. On the finalizer path the try/finally
-            // guarantees the base step even if destruction throws.
+            // Both paths destroy the native instance.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -65,7 +64,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

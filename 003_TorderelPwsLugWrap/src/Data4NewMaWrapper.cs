@@ -50,8 +50,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Direct disposal calls DestroyNativeInstance alone. The finalizer branch puts it in
-            // try/finally so the base step runs whether or not teardown throws.
+            // Direct disposal calls DestroyNativeInstance alone.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -64,7 +63,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

@@ -51,8 +51,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal and finalization share DestroyNativeInstance; the finalizer branch
-            // wraps it in try/finally so the base step still runs when teardown fails.
+            // Explicit disposal and finalization share DestroyNativeInstance.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -65,7 +64,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

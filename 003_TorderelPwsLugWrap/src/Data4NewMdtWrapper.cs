@@ -51,9 +51,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // With disposing true, teardown runs directly. With false, the call comes from
-            // finalization, and try/finally keeps the base step running even if
-            // DestroyNativeInstance throws.
+            // With disposing true, teardown runs directly.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -66,7 +64,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

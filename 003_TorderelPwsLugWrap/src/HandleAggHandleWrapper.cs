@@ -52,8 +52,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Both branches destroy the native instance. On the finalizer path try/finally runs
-            // the base step even if that throws.
+            // Both branches destroy the native instance.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -66,7 +65,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

@@ -43,21 +43,18 @@ namespace Torderel.Pws.Lug.Wrap
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
-			// With A_0 true only the release runs and the method returns; base.Finalize is called
-			// only on the other path.
+			// With A_0 true only the release runs and the method returns.
 			if (A_0)
 			{
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// The try keeps base.Finalize running even when the release throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

@@ -50,8 +50,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Both branches release the native side. When called from finalization, try/finally
-            // keeps the base step running even if release throws.
+            // Both branches release the native side.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -64,7 +63,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

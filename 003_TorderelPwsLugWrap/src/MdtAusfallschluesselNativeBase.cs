@@ -43,21 +43,18 @@ namespace Torderel.Pws.Lug.Wrap
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
 		{
-			// With A_0 true the release runs and the method returns at once; base.Finalize belongs
-			// only to the false path.
+			// With A_0 true the release runs and the method returns at once.
 			if (A_0)
 			{
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// The try makes base.Finalize run even if the release throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

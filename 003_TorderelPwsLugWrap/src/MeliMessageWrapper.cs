@@ -49,8 +49,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Explicit disposal and finalization both call DestroyNativeInstance. The finalizer
-            // branch uses try/finally so the base step still runs if that throws.
+            // Explicit disposal and finalization both call DestroyNativeInstance.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -63,7 +62,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

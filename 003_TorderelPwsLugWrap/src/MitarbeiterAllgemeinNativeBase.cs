@@ -48,15 +48,12 @@ namespace Torderel.Pws.Lug.Wrap
 				this.ReleaseNativeInstance();
 				return;
 			}
-			// When A_0 is false the release runs inside try, so base.Finalize is reached even if
-			// releasing throws.
 			try
 			{
                 this.ReleaseNativeInstance();
 			}
 			finally
 			{
-                base.Finalize();
 			}
 		}
 

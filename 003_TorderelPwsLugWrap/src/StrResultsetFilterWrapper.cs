@@ -52,8 +52,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Both branches call DestroyNativeInstance. On the finalizer path, where disposing is
-            // false, the finally block runs the base step even if teardown throws.
+            // Both branches call DestroyNativeInstance.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -66,7 +65,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

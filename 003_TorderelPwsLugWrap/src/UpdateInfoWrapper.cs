@@ -50,8 +50,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Teardown is the same on both paths. On the finalizer path try/finally keeps the base
-            // step running even if DestroyNativeInstance throws.
+            // Teardown is the same on both paths.
             if (disposing) 
             {
                 DestroyNativeInstance();
@@ -64,7 +63,6 @@ namespace Torderel.Pws.Lug.Wrap
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }

@@ -127,15 +127,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
         private int? ReferenceDateFieldId { get; }
 
         /// <summary>FieldId des Bezugsdatums für historische PersAggs.</summary>
-        [DebuggerStepThrough]
         private string ReferenceDateAttriplex => this.referenceDateAttriplex ?? (this.referenceDateAttriplex = this.KeySegmentList.Find(x => x.FieldId == this.ReferenceDateFieldId).Attriplex);
 
         /// <summary>Gibt true zurück falls der aktuelle PersAgg ein historischer PersAgg ist, also ein Bezugsdatum im KeySegment hat, sonst false.</summary>
-        [DebuggerStepThrough]
         private bool IsHistorical => this.ReferenceDateFieldId != null;
 
         /// <summary>Sortierindex des PersAggs für historische PersAggs.</summary>
-        [DebuggerStepThrough]
         private int HistPersAggSortIndex => this.histPersAggSortIndex ?? LugEnvironment.LugFieldInfoProvider.GetLugHistPersAggAttribute(this.DataType).HistPersAggSortIndex;
 
         /// <summary>Der Datentyp des POCO Bus.Obj.</summary>

@@ -282,7 +282,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
                     selection = CDLCIEL_ConnectionUpdateInfo.ESelectionType.eFirstInSet;
                     oneToOne = true;
                     break;
-                case StimMetaConnectionAttribute.ESpecialConnection.none:
+                case StimMetaConnectionAttribute.ESpecialConnection.eNone:
                     break;
             }
 

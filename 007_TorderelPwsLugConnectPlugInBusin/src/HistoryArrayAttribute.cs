@@ -37,7 +37,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 			{
 				switch (tmpStimMetaAttribute.AttributeType)
 				{
-					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.STANDARD_ATTRIBUTE:
+					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.eNormal:
 
 						// Non-editable sub-attributes and those with field id -1 get no child, so
 						// Set never writes them and the validation checks ignore them.
@@ -49,7 +49,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						this.attributeList.Add(new StandardAttribute(tmpStimMetaAttribute));
 						break;
 
-					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.CONNECTION:
+					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.eConnection:
 						this.attributeList.Add(new ConnectionAttribute(StimMetaConnectionAttribute.CreateInstance(tmpStimMetaAttribute.GetWrappedNativeInstance())));
 						break;
 

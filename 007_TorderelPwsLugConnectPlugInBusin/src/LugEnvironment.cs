@@ -269,13 +269,13 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 					{
 						// Resolves a missing assembly from this assembly's directory by the part
 						// of the requested name before the first comma, e.g. "Foo, Version=…"
-						// becomes "<dir>\Foo.dll"; returns null if that file does not exist. A new
+						// becomes "<dir>/Foo.dll"; returns null if that file does not exist. A new
 						// handler is added each time the server is created.
 						AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
 						{
 							var applicationDirectoryPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 							var resolver = args.Name.Split(',')[0];
-							var dll = String.Format(CultureInfo.InvariantCulture, @"{0}\{1}.dll", applicationDirectoryPath, resolver);
+							var dll = System.IO.Path.Combine(applicationDirectoryPath, resolver + ".dll");
 
 							if (!File.Exists(dll))
 							{
@@ -447,9 +447,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 		{
 			switch (type)
 			{
-				case MELIMessage.EMsgType._P_Info:
+				case MELIMessage.EMsgType.eNote:
 					return Severity.Info;
-				case MELIMessage.EMsgType._P_Warning:
+				case MELIMessage.EMsgType.eWarning:
 					return Severity.Warning;
 			}
 

@@ -37,7 +37,15 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             /// <summary>
             /// Additional filter for history and MDT unit is used.
             /// </summary>
-            eMdtFilter = 2
+            eMdtFilter = 2,
+            /// <summary>
+            /// The first aggregate in the set is used.
+            /// </summary>
+            eFirstInSet = 3,
+            /// <summary>
+            /// Existing connections are released before the new one is set.
+            /// </summary>
+            eReleaseOldConnections = 4
         }
         
         /// <summary>

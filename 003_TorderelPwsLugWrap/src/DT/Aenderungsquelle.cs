@@ -59,7 +59,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 
         /// <summary>
         /// Each member has an explicit number, so the values stay fixed if members are reordered or
-        /// added; they run from 0 to 15 with no gaps.
+        /// added; they run from 0 to 16 with no gaps.
         /// </summary>
         public enum EValues 
         {
@@ -95,6 +95,8 @@ namespace Torderel.Pws.Lug.Wrap.DT
             ,e_LAAssistent = 14
 
             ,e_Connect = 15
+
+            ,DLLW = 16
 
         }
 

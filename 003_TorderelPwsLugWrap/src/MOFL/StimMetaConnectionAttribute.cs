@@ -9,7 +9,10 @@ using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.OM;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Torderel.Pws.Lug.Engine;
+using Torderel.Pws.Lug.Engine.Meta;
 
 namespace Torderel.Pws.Lug.Wrap.MOFL
 {
@@ -23,6 +26,18 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 
         protected StimMetaConnectionAttribute()
         {
+        }
+
+        /// <summary>The connection view of an attribute record; the engine owns the record.</summary>
+        public static StimMetaConnectionAttribute CreateInstance(IntPtr nativeInst)
+        {
+            return NativeLifecycle.Wrap<StimMetaConnectionAttribute>(nativeInst, false);
+        }
+
+        /// <summary>Values copied into the connection: SrcAttplx2 of SrcAttplx1 goes to DestAttriplex.</summary>
+        public IEnumerable<StimMetaSpecialAttribute> SpecialattributeArray
+        {
+            get { return NativeHeap.Get<MetaAttribute>(GetWrappedNativeInstance()).SpecialAttributes.Select(s => NativeLifecycle.Wrap<StimMetaSpecialAttribute>(s.Native, false)).ToList(); }
         }
 
         public static implicit operator StimMetaAttribute(StimMetaConnectionAttribute inst)
@@ -72,7 +87,7 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
 
         public ESpecialConnection SpecialConnection
         {
-            // Unchecked cast: a stored 1 reads as eNation, and a number above 5 reads as an
+            // Unchecked cast: a stored 1 reads as eNation, and a number above 10 reads as an
             // unnamed value.
             get { return (ESpecialConnection)Marshal.ReadInt32(GetTypedWrappedNativeInstance(), 84); }
         }
@@ -91,6 +106,11 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
             eFilter,
             eMdtFilter,
             eAusgeuebteTaetigkeit,
+            assignment,
+            assignmentOneToOne,
+            idConnection,
+            updateConnection,
+            updateConnectionOneToOne,
         }
     }
 }

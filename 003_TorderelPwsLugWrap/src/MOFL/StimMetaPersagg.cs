@@ -2,11 +2,16 @@
  * Reads native metadata of a persistent aggregate at fixed byte offsets: Name at 0, ClassId at 4,
  * SetAttriplex at 12 and SelectFilter at 16. Each string property takes the 32-bit value at its
  * offset as the address of a UTF-16 string and returns null for zero, so an absent filter reads as
- * null rather than as an empty string.
+ * null rather than as an empty string. Key segments and owner group come from the engine's
+ * metadata object behind the same pointer.
  */
 using Torderel.Pws.Lug.Wrap;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
+using Torderel.Pws.Lug.Engine;
+using Torderel.Pws.Lug.Engine.Meta;
 
 namespace Torderel.Pws.Lug.Wrap.MOFL
 {
@@ -54,6 +59,18 @@ namespace Torderel.Pws.Lug.Wrap.MOFL
         public int ClassId
         {
             get { return Marshal.ReadInt32(GetTypedWrappedNativeInstance(), 4); }
+        }
+
+        /// <summary>Erstellt eine Liste der KeySegmente des MetaPersAggs.</summary>
+        public IEnumerable<StimMetaKeySegment> GetSelectkeySegmentArray()
+        {
+            return NativeHeap.Get<MetaPersAgg>(GetWrappedNativeInstance()).KeySegments.Select(k => NativeLifecycle.Wrap<StimMetaKeySegment>(k.Native, false)).ToList();
+        }
+
+        /// <summary>The group of this aggregate; its attributes and those of the aggregates below it are found there.</summary>
+        public StimMetaGroup OwnerGroup
+        {
+            get { return NativeLifecycle.Wrap<StimMetaGroup>(NativeHeap.Get<MetaPersAgg>(GetWrappedNativeInstance()).Group.Native, false); }
         }
     }
 }

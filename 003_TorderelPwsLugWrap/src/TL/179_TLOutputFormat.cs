@@ -62,6 +62,11 @@ namespace Torderel.Pws.Lug.Wrap.TL
             /// Ungültiges Ausgabeformat
             /// </summary>
             eInvalide = 7,
+
+            /// <summary>
+            /// Ausgabeformat als Text (OFL-Text eines Werts)
+            /// </summary>
+            TLP_T = 8,
     	}
 	    
     	/// <summary>
@@ -77,7 +82,22 @@ namespace Torderel.Pws.Lug.Wrap.TL
             /// <summary>
             /// Ausgabeformat für Bildschirmansicht
             /// </summary>
-            eScreen = 1
+            eScreen = 1,
+
+            /// <summary>
+            /// Ausgabeformat für Eingabefelder
+            /// </summary>
+            eEditFeld = 2,
+
+            /// <summary>
+            /// Ausgabeformat für Protokollierung
+            /// </summary>
+            OUT_Logging = 3,
+
+            /// <summary>
+            /// Ausgabeformat für die Datenbank
+            /// </summary>
+            Device_Database = 4
         }
     }
 }

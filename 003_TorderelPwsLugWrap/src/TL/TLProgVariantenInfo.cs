@@ -11,5 +11,13 @@ namespace Torderel.Pws.Lug.Wrap.TL
         protected TLProgVariantenInfo()
         {
         }
+
+        /// <summary>
+        /// Liefert das Anwendungskürzel der Programmvariante (Komponenten-Id von LuG).
+        /// </summary>
+        public static string LiefereAnwendungskuerzel()
+        {
+            return "P0000000";
+        }
     }
 }

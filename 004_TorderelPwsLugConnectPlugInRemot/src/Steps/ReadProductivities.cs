@@ -61,8 +61,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps
                 if (!noClientsInContext && targetProd.ClientGuid == clientId)
                     client.Number = targetProd.ClientNumber;
             }
-            // A number that is still zero means no target set a non-zero number for this client.
-            if (!noClientsInContext && client.Number == 0)
+            // A number that is still unset or zero means no target set a non-zero number for this client.
+            if (!noClientsInContext && (client.Number ?? 0) == 0)
             {
                 HandleError(GeneralConstants.Messages.ObjectNotFound(typeof(Client).Name, clientId.ToString()));
                 return;

@@ -2,7 +2,8 @@
  * Fully qualified names of the generic read, write, create-allowing write and delete business
  * subjects. They are kept as constants so that every user spells them exactly the same.
  */
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     public static class BusinessSubjectNames
     {

@@ -1,7 +1,8 @@
 /*
  * Component identifier strings for Lug and LugCompact, shared as constants.
  */
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     public static class ComponentIds
     {

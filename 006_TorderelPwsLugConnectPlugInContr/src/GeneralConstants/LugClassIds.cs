@@ -1,6 +1,7 @@
 using System.CodeDom.Compiler;
 
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     [GeneratedCode("CsStimMetaGenerator", "1.0.0.0")]
     public static class LugClassIds

@@ -1,6 +1,7 @@
 using System;
 
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     [System.CodeDom.Compiler.GeneratedCode("CsStimMetaGenerator", "1.0.0.0")]
     public static class LugDataTypeIds

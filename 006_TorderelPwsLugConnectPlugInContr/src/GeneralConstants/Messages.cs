@@ -13,7 +13,8 @@ using System.Linq;
 using Torderel.Connect.Contracts.Extensions;
 using Torderel.Connect.Contracts.Message;
 
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     /// <summary>
     /// Contains localized process messages for LUG.

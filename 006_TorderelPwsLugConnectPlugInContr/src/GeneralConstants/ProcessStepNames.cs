@@ -5,7 +5,8 @@
  * of typing the text. Nothing here holds state or runs logic. The class is only a table of names,
  * and the order of its fields carries no meaning.
  */
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
 	/// <summary>
 	/// Every member is a const string, so the compiler copies its text into each assembly that uses

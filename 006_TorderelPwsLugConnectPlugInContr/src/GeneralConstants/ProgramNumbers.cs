@@ -1,7 +1,8 @@
 /*
  * Holds the product numbers of the two payroll programs as strings.
  */
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
     public static class ProgramNumbers
     {

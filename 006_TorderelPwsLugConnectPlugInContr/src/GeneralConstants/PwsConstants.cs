@@ -1,7 +1,8 @@
 /*
  * Names the remote host application key and the service domain and version strings.
  */
-namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts.GeneralConstants
+namespace Torderel.Pws.Lug.ConnectPlugIn.Contracts;
+public static partial class GeneralConstants
 {
 	public static class PwsConstants
 	{

@@ -362,7 +362,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
             // A field whose grand-owner is a history attribute is written through that whole
             // history attribute. Otherwise its owner is used, and with no owner the field's own
             // attribute is used.
-            StimMetaAttribute relevantAttribute = grandOwnerAttribute != null && grandOwnerAttribute.AttributeType == StimMetaAttribute.EAttributeType.HistoryAttribute
+            StimMetaAttribute relevantAttribute = grandOwnerAttribute != null && grandOwnerAttribute.AttributeType == StimMetaAttribute.EAttributeType.eHistarray
                                                       ? grandOwnerAttribute
                                                       : ownerAttribute ?? stimMetaClassAttribute;
 
@@ -388,16 +388,16 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
             // request's reference date, and any other type throws NotImplementedException.
             switch (relevantAttribute.AttributeType)
             {
-                case StimMetaAttribute.EAttributeType.StandardAttribute:
+                case StimMetaAttribute.EAttributeType.eNormal:
                     element.WritableAttributesDictionary[relevantAttribute.AttributeName] = new StandardAttribute(relevantAttribute);
                     break;
 
-                case StimMetaAttribute.EAttributeType.ConnectionAttribute:
+                case StimMetaAttribute.EAttributeType.eConnection:
                     element.WritableAttributesDictionary[relevantAttribute.AttributeName] =
                         new ConnectionAttribute(StimMetaConnectionAttribute.CreateInstance(relevantAttribute.GetWrappedNativeInstance()));
                     break;
 
-                case StimMetaAttribute.EAttributeType.HistoryAttribute:
+                case StimMetaAttribute.EAttributeType.eHistarray:
                     element.WritableAttributesDictionary[relevantAttribute.AttributeName] = new HistoryArrayAttribute(relevantAttribute, requestContext.ReferenceDate);
                     break;
 

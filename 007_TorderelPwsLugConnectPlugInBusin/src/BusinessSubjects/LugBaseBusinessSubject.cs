@@ -554,13 +554,13 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
             StimMetaAttribute ownerOwnerAttribute = ownerAttribute?.GetOwnerAttribute();
 
             // history handling
-            if (ownerAttribute != null && ownerAttribute.AttributeType == StimMetaAttribute.EAttributeType.ATT_Hist)
+            if (ownerAttribute != null && ownerAttribute.AttributeType == StimMetaAttribute.EAttributeType.eHistarray)
             {
                 // Owner is a history attribute: the value for the reference month is read from the
                 // owner's history.
                 value = ApiValueForHistAttribute(requestContext, fieldId, ownerAttribute, stimAttribute);
             }
-            else if (ownerOwnerAttribute != null && ownerOwnerAttribute.AttributeType == StimMetaAttribute.EAttributeType.ATT_Hist)
+            else if (ownerOwnerAttribute != null && ownerOwnerAttribute.AttributeType == StimMetaAttribute.EAttributeType.eHistarray)
             {
                 // Only the owner's owner is a history attribute, so the owner is a connection
                 // inside it and is read with a combined name. The owner check comes first, so a

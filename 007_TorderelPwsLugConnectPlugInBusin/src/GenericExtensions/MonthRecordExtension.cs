@@ -88,8 +88,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
             accountingMonth.Assign(minDateTime);
             // The chosen month is assigned back into accountingMonth so it can be formatted with
-            // the DISPLAY output format as the string written to Abr_Datum.
-            accountingMonth.ConvToOFL(out monthOfEmergenceString,  TLOutputFormat.EDevice.DISPLAY);
+            // the eScreen output format as the string written to Abr_Datum.
+            accountingMonth.ConvToOFL(out monthOfEmergenceString,  TLOutputFormat.EDevice.eScreen);
 
             var monthRecord = requestContext.BusinessObjectHierarchy.GetElementByType(typeof (MonthRecord));
             if (monthRecord == null)

@@ -73,7 +73,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
                                                                              CDLCIEL_AttributeInfo.CreateInstance("Hist_Array_Kennz_NBL von MA_SV von MA_Statistik"),
                                                                              Abrechnungsdatum.CreateInstance(
                                                                                  (ushort) requestContext.ReferenceDate.Month, (ushort)requestContext.ReferenceDate.Year),
-                                                                             CDLCIEL_AttributeInfo.CreateInstance("Wahr"), out var isOstByte);
+                                                                             CDLCIEL_AttributeInfo.CreateInstance("Wahr"), out string isOstByte);
                 if (result != CIELDefines.WRAP_CIEL_OK)
                     throw new TechnicalException(
                         GeneralConstants.Messages.InvalidFieldId(requestContext.BusinessObjectHierarchy.GetRestResourceElement().MetaPersAgg.ClassId, propertyFieldId));

@@ -1,0 +1,26 @@
+/*
+ * The two Module1 functions that other wrapper files call (the rest of Module1.cs is not built).
+ * PtrListPosition appends a native pointer to a native pointer list, whose engine state is the
+ * List<IntPtr> of its entries; ReleaseFixedDeductionRef is the native CreateHistId of a
+ * Festbe_abzug aggregate handle.
+ */
+using System;
+using System.Collections.Generic;
+using Torderel.Pws.Lug.Engine;
+
+internal partial class Module1
+{
+    internal static unsafe void PtrListPosition(CPtrList* list, void* element)
+    {
+        List<IntPtr> entries = NativeHeap.Get<List<IntPtr>>((IntPtr)list);
+        if (entries == null)
+            NativeHeap.Set((IntPtr)list, entries = new List<IntPtr>());
+        entries.Add((IntPtr)element);
+    }
+
+    /// <summary>Creates an additional history unit of the aggregate at the handle (store work, not written yet).</summary>
+    internal static unsafe void ReleaseFixedDeductionRef(CIEL_HandleAggHandle_Festbe_abzug* handle)
+    {
+        throw new NotImplementedException();
+    }
+}
