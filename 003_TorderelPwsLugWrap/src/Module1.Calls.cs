@@ -18,9 +18,9 @@ internal partial class Module1
         entries.Add((IntPtr)element);
     }
 
-    /// <summary>Creates an additional history unit of the aggregate at the handle (store work, not written yet).</summary>
+    /// <summary>Creates an additional history unit of the aggregate at the handle (the engine cursor's CreateHistId).</summary>
     internal static unsafe void ReleaseFixedDeductionRef(CIEL_HandleAggHandle_Festbe_abzug* handle)
     {
-        throw new NotImplementedException();
+        NativeHeap.Get<Torderel.Pws.Lug.Engine.Store.Cursor>((IntPtr)handle)?.CreateHistId();
     }
 }

@@ -1,13 +1,17 @@
 /*
  * Small object-model classes that 003 passes along as parameters: the sort-key id of a persistent
  * aggregate, an attriplex (attribute path), the check intensity of service calls and the meta
- * information of a class.
+ * information of a class. The engine state of each is the tuple of its values.
  */
+using System;
+
 namespace Torderel.Pws.Lug.Wrap.OM
 {
     public partial class OMKeyId : NativeObjectWrapper
     {
         protected OMKeyId() { }
+        /// <summary>Sort key number sortIndex of the class.</summary>
+        public static OMKeyId CreateInstance(ushort classId, byte sortIndex) { return NativeLifecycle.CreateInstance<OMKeyId>(Tuple.Create((int)classId, (int)sortIndex)); }
     }
 
     public partial class OMAttriplex : NativeObjectWrapper
@@ -18,6 +22,8 @@ namespace Torderel.Pws.Lug.Wrap.OM
     public partial class OMMeta : NativeObjectWrapper
     {
         protected OMMeta() { }
+        /// <summary>Meta information of the data-type class classId.</summary>
+        public static OMMeta CreateInstance(ushort classId) { return NativeLifecycle.CreateInstance<OMMeta>(Tuple.Create((int)classId)); }
     }
 
     /// <summary>
@@ -26,6 +32,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
     public partial class OMCheckIntensity : NativeObjectWrapper
     {
         protected OMCheckIntensity() { }
+        public static OMCheckIntensity CreateInstance(ECheckIntensity intensity) { return NativeLifecycle.CreateInstance<OMCheckIntensity>(Tuple.Create(intensity)); }
 
         public enum ECheckIntensity
         {

@@ -57,5 +57,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         public static implicit operator OMAddressable(OMPersAgg inst) { return (OMOwner)inst; }
         public static implicit operator OMObject(OMPersAgg inst) { return (OMOwner)inst; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        /// <summary>No sort key: records in the order of their object ids.</summary>
+        public static OMKeyId NoKey { get { return OMKeyId.CreateInstance(0, 0); } }
     }
 }

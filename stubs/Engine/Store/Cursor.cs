@@ -53,14 +53,21 @@ namespace Torderel.Pws.Lug.Engine.Store
             if (!DataStore.IsOpen) throw new Refusal(Status.ERROR, 4101, "No data path is open.");
             meta = Metadata.GetPersAgg(classId) ?? throw new Refusal(Status.INVALID_PERSAGG_CLASSID, 4102, $"Unknown class id {classId}.");
             parentRow = parent == null ? null : parent.Current ?? throw new Refusal(Status.PARENT_RECORD_POS_INVALID, 4103, "The parent handle is not positioned on a record.");
+            // The owner is the record of the class's parent class: the parent handle's or one above it.
+            int ownerClass = meta.Group?.Parent?.PersAgg?.ClassId ?? 0;
+            while (parentRow != null && ownerClass != 0 && parentRow.ClassId != ownerClass)
+                parentRow = parentRow.Owner ?? DataStore.Find(parentRow.OwnerId) ?? throw new Refusal(Status.PARENT_RECORD_POS_INVALID, 4103, $"No {meta.Group.Parent.PersAgg.Name} above the parent handle's record.");
             set = setAttriplex;
             return Select(filter);
         });
 
-        /// <summary>Selects the rows of the bound class again with the filter (null = all).</summary>
+        /// <summary>Selects the rows of the bound class again with the filter (null = all); unsaved changes are dropped.</summary>
         public int Select(Filter filter) => Run(() =>
         {
             Bound();
+            if (filter?.Error != null) throw new Refusal(Status.INVALID_FILTER, 4116, filter.Error);
+            own.Clear();
+            pending.Clear();
             found = DataStore.Records.Where(r => r.ClassId == ClassId && (parentRow == null || r.OwnerId == parentRow.Id && parentRow.Id != 0)
                 && (set == null || r.Set == null || r.Set == set) && (filter == null || filter.Matches((a, op, lit) => Compare(r, a, op, lit))))
                 .OrderBy(r => r.Id).ToList();
@@ -144,14 +151,14 @@ namespace Torderel.Pws.Lug.Engine.Store
         });
 
         /// <summary>A value of the history array's entry valid in the month (undefined before its first entry).</summary>
-        public int GetHistAttribute(string histArray, DateTime month, string attriplex, out DataValue value)
+        public int GetHistAttribute(string histArray, DataValue month, string attriplex, out DataValue value)
         {
             DataValue v = null;
             int code = Run(() =>
             {
                 MetaAttribute a = HistMember(histArray, attriplex);
                 v = new DataValue(a.DataTypeClassId);
-                v.SetFromOFL(Entry(Current ?? throw NoPosition(), histArray, month).Value?.GetValueOrDefault(attriplex));
+                v.SetFromOFL(Entry(Current ?? throw NoPosition(), histArray, Month(month.ConvToOFL(Device.Database))).Value?.GetValueOrDefault(attriplex));
                 return Status.OK;
             });
             value = v;
@@ -169,18 +176,19 @@ namespace Torderel.Pws.Lug.Engine.Store
         });
 
         /// <summary>Writes the month's entry of a history array: the entry valid then, changed by the given values.</summary>
-        public int SetHistArray(string histArray, DateTime month, IEnumerable<KeyValuePair<string, string>> values) => Run(() =>
+        public int SetHistArray(string histArray, DataValue month, IEnumerable<KeyValuePair<string, string>> values) => Run(() =>
         {
             Record r = Editable();
+            DateTime m = Month(month.ConvToOFL(Device.Database));
             var changes = values.ToDictionary(v => v.Key, v => Checked(HistMember(histArray, v.Key), v.Key, v.Value));
-            var valid = Entry(r, histArray, month);
+            var valid = Entry(r, histArray, m);
             if (valid.Value != null && changes.All(c => valid.Value.GetValueOrDefault(c.Key, string.Empty) == c.Value))
                 return Status.HIST_NO_CHANGE;
             var entry = valid.Value == null ? new Dictionary<string, string>() : new Dictionary<string, string>(valid.Value);
             foreach (var c in changes)
                 entry[c.Key] = c.Value;
             if (!r.Hist.ContainsKey(histArray)) r.Hist[histArray] = new SortedDictionary<int, Dictionary<string, string>>();
-            r.Hist[histArray][month.Year * 100 + month.Month] = entry;
+            r.Hist[histArray][m.Year * 100 + m.Month] = entry;
             return Status.OK;
         });
 

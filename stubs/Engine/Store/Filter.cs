@@ -25,31 +25,27 @@ namespace Torderel.Pws.Lug.Engine.Store
         private Filter(string text)
         {
             this.text = text ?? string.Empty;
-            root = this.text.Trim().Length == 0 ? null : ParseOr();
-            Skip();
-            if (pos < this.text.Length) throw Error();
-        }
-
-        public string Text => text;
-
-        /// <summary>Parses a filter; null and a syntax error text when it is malformed.</summary>
-        public static Filter Parse(string text, out string error)
-        {
-            error = null;
             try
             {
-                return new Filter(text);
+                root = this.text.Trim().Length == 0 ? null : ParseOr();
+                Skip();
+                if (pos < this.text.Length) throw Fail();
             }
             catch (FormatException e)
             {
-                error = e.Message;
-                return null;
+                Error = e.Message;
             }
         }
 
+        public string Text => text;
+        /// <summary>The syntax error of a malformed filter, else null.</summary>
+        public string Error { get; }
+
+        public static Filter Parse(string text) => new Filter(text);
+
         /// <summary>The conjunction of the given filters' texts, itself a filter text.</summary>
         public static string Combine(params Filter[] filters) =>
-            string.Join(" und ", filters.Where(f => f != null && f.root != null).Select(f => "(" + f.text + ")"));
+            string.Join(" und ", filters.Where(f => f != null && f.text.Trim().Length > 0).Select(f => "(" + f.text + ")"));
 
         /// <summary>Evaluates the filter; compare(attriplex, op, literal) decides each comparison.</summary>
         public bool Matches(Func<string, string, string, bool> compare) => root == null || Eval(root, compare);
@@ -82,22 +78,22 @@ namespace Torderel.Pws.Lug.Engine.Store
                 pos++;
                 Node inner = ParseOr();
                 Skip();
-                if (pos >= text.Length || text[pos++] != ')') throw Error();
+                if (pos >= text.Length || text[pos++] != ')') throw Fail();
                 return inner;
             }
             int start = pos;
             while (pos < text.Length && "=<>()'\"".IndexOf(text[pos]) < 0) pos++;
             var n = new Node { Attriplex = text.Substring(start, pos - start).Trim() };
             n.Op = new[] { "<>", ">=", "<=", "=" }.FirstOrDefault(o => string.CompareOrdinal(text, pos, o, 0, o.Length) == 0);
-            if (n.Attriplex.Length == 0 || n.Op == null) throw Error();
+            if (n.Attriplex.Length == 0 || n.Op == null) throw Fail();
             pos += n.Op.Length;
             Skip();
-            if (pos >= text.Length || (text[pos] != '\'' && text[pos] != '"')) throw Error();
+            if (pos >= text.Length || (text[pos] != '\'' && text[pos] != '"')) throw Fail();
             char quote = text[pos++];
             var literal = new StringBuilder();
             while (true)
             {
-                if (pos >= text.Length) throw Error();
+                if (pos >= text.Length) throw Fail();
                 if (text[pos] == quote && (pos + 1 >= text.Length || text[pos + 1] != quote)) break;
                 if (text[pos] == quote) pos++;
                 literal.Append(text[pos++]);
@@ -122,6 +118,6 @@ namespace Torderel.Pws.Lug.Engine.Store
             while (pos < text.Length && char.IsWhiteSpace(text[pos])) pos++;
         }
 
-        private FormatException Error() => new FormatException($"Filter '{text}': syntax error at position {pos + 1}.");
+        private FormatException Fail() => new FormatException($"Filter '{text}': syntax error at position {pos + 1}.");
     }
 }
