@@ -547,6 +547,9 @@ namespace Torderel.Pws.Lug.Wrap
     {
         protected override unsafe void SetWrappedNativeInstance(IntPtr nativeInst) { nativeInstance = (TLOutputFormat*)nativeInst; NativeLifecycle.Attach(this, nativeInst); }
         private void bzi() { NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars); }
+
+        /// <summary>An output format of the given type.</summary>
+        public static TL.TLOutputFormat CreateInstance(TL.TLOutputFormat.EOutputFormatType formatType) { return NativeLifecycle.CreateInstance<TL.TLOutputFormat>(formatType); }
     }
 
     public partial class PersonalnummerNativeWrapper
@@ -648,6 +651,12 @@ namespace Torderel.Pws.Lug.Wrap.PS
         public static CDlPsStammdatenProtOBHook CreateInstance(Int32 maskId, Int32 indexPp, [MarshalAs(UnmanagedType.U1)] Boolean flag)
         {
             return NativeLifecycle.CreateInstance<CDlPsStammdatenProtOBHook>(Tuple.Create(maskId, indexPp, flag));
+        }
+
+        /// <summary>Opens the master-data change log for changes of the given source.</summary>
+        public static CDlPsStammdatenProtOBHook CreateInstance(DT.Aenderungsquelle changeSource)
+        {
+            return NativeLifecycle.CreateInstance<CDlPsStammdatenProtOBHook>(NativeHeap.Get<object>(changeSource.GetWrappedNativeInstance()));
         }
     }
 }
