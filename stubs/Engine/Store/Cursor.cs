@@ -24,7 +24,7 @@ namespace Torderel.Pws.Lug.Engine.Store
 
     public sealed class Cursor
     {
-        private const int MsgError = 0x40000000 | 0x30, MonthTypeId = 7002, ClientNumberTypeId = 5037;
+        private const int MsgError = 0x40000000 | 0x30, MonthTypeId = 7002, ClientNumberTypeId = 5037, RunningNumberTypeId = 5002;
 
         private sealed class Refusal : Exception
         {
@@ -81,11 +81,14 @@ namespace Torderel.Pws.Lug.Engine.Store
             return Current != null ? Status.OK : Status.EOF;
         });
 
-        /// <summary>Starts a new record below the parent's current record and positions on it.</summary>
+        /// <summary>Starts a new record below the parent's current record and positions on it; a running-number key gets the owner's next number.</summary>
         public int SelectNew() => Run(() =>
         {
             Bound();
             var r = new Record { ClassId = ClassId, Set = set, Owner = parentRow, OwnerId = parentRow?.Id ?? 0 };
+            foreach (MetaKeySegment k in meta.KeySegments.Where(k => meta.FindAttribute(k.Attriplex)?.DataTypeClassId == RunningNumberTypeId))
+                r.Values[k.Attriplex] = (DataStore.Records.Where(o => o.ClassId == ClassId && o.OwnerId == r.OwnerId && r.OwnerId != 0)
+                    .Select(o => long.TryParse(o.Values.GetValueOrDefault(k.Attriplex), out long n) ? n : 0).DefaultIfEmpty().Max() + 1).ToString();
             pos = Math.Max(0, Math.Min(pos, rows.Count));
             rows.Insert(pos, r);
             own.Add(r);

@@ -136,7 +136,8 @@ namespace Torderel.Framework.ServiceBus.Hosting
             var repository = new Repository();
             repository.Store(parameter);
             repository.Store(new TorderelConnectOperation(context));
-            foreach (ServiceBusObject item in routeObjects.Where(o => !string.IsNullOrEmpty(o.Id) || o == bodyObject))
+            // Every route object, with or without an Id: the plug-in looks for the Client even on hr/v1/clients.
+            foreach (ServiceBusObject item in routeObjects)
                 repository.Store(item);
 
             var operation = (ResourceOperation)Activator.CreateInstance(operationType);
