@@ -121,7 +121,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
         public int FieldId { get; }
 
         /// <summary>FieldId des POCO Bus.Obj. (z.B. aus Attribut Torderel:GuidFieldId oder LugNodeIdFieldId).</summary>
-        public string FieldIdAttriplex => this.fieldIdAttriplex ?? (this.fieldIdAttriplex = this.KeySegmentList?.Find(x => x.FieldId == this.FieldId).Attriplex);
+        public string FieldIdAttriplex => this.fieldIdAttriplex ?? (this.fieldIdAttriplex = (this.KeySegmentList ?? this.MetaPersAgg.GetSelectkeySegmentArray().ToList()).Find(x => x.FieldId == this.FieldId).Attriplex);
 
         /// <summary>FieldId des Bezugsdatums für historische PersAggs.</summary>
         private int? ReferenceDateFieldId { get; }
@@ -199,8 +199,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
         /// <returns>Die CIEL_ResultsetFilter-Zeichenfolge.</returns>
         private string CreateStandardFilter()
         {
-            // Key segments are read and checked first; FieldIdAttriplex returns null while
-            // KeySegmentList is unset and caches the attriplex only once a lookup succeeds.
+            // Key segments are read and checked first; without them (an extension's own filter)
+            // FieldIdAttriplex reads the meta pers agg's key segments unchecked.
             this.CreateKeySegmentList();
 
             string filter = string.Empty;
@@ -374,7 +374,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
                         returnValue = this.ReselectHist(requestContext, handle);
 
                         // Falls nicht die letzte Version gelesen wurde, wird eine neue Version angelegt.
-                        if (!this.ReferenceDateEqualsHistDate(requestContext, handle))
+                        // Without an entry up to the month (EOF) the check below reports it.
+                        if (returnValue == CIELDefines.WRAP_CIEL_OK && !this.ReferenceDateEqualsHistDate(requestContext, handle))
                         {
                             returnValue = this.AddNewHistEntry(requestContext, handle);
                             if (returnValue != CIELDefines.WRAP_CIEL_OK)

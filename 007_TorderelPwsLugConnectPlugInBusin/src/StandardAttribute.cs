@@ -84,9 +84,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
                 }
 
                 string result;
-                // The REST resource's own field is cast straight to string and skips formatting
-                // and its plausibility checks; a non-string value there throws
-                // InvalidCastException.
+                // The REST resource's own field is passed as its plain text and skips formatting
+                // and its plausibility checks (a client's number is an int).
                 if (this.FieldId != restResourceElement.FieldId)
                 {
                     if (!GetFormattedStringValue(obj, this.ClassId, out result))
@@ -99,7 +98,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
                 }
                 else
                 {
-                    result = (string)obj;
+                    result = obj?.ToString();
                 }
 
                 // Full check intensity is requested; any return code other than WRAP_CIEL_OK is

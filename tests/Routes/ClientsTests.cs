@@ -1,7 +1,5 @@
-using System.Linq;
 using Torderel.Framework.ServiceBus.Hosting;
 using Torderel.Pws.Lug.ConnectPlugIn.Contracts;
-using Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business;
 using Xunit;
 
 namespace Torderel.Pws.Lug.Tests.Routes
@@ -13,16 +11,18 @@ namespace Torderel.Pws.Lug.Tests.Routes
             + ",{\"Id\":1000000000003,\"ClassId\":550,\"OwnerId\":1000000000001,\"Values\":{\"Mitarbeiternummer\":\"00002\",\"Nachname\":\"Maier\"}}";
 
         [Fact]
-        public void ClientsAndTheirEmployeesAreListedWithTheirFields()
+        public void ClientsAndTheirEmployeesAreListedAndReadWithTheirFields()
         {
             using (var fixture = new RouteFixture(Employees))
             {
-                Client client = Assert.IsType<Client>(Assert.Single(fixture.Run("GET", "clients").Objects));
-                Assert.Equal((RouteFixture.Client1, 1, 29098, "Eins"), (client.Id, client.Number, client.ConsultantNumber, client.Name));
+                string client = "{\"id\":\"" + RouteFixture.Client1 + "\",\"name\":\"Eins\",\"number\":1,\"consultant_number\":29098}";
+                Assert.Equal("[" + client + "]", RouteFixture.Json(fixture.Run("GET", "clients")));
+                Assert.Equal("[" + client + "]", RouteFixture.Json(fixture.Run("GET", "clients/" + RouteFixture.Client1)));
 
-                Reply reply = fixture.Run("GET", "clients/" + RouteFixture.Client1 + "/employees");
-                Assert.Equal(new[] { "00001 Huber Anna A-17", "00002 Maier  " },
-                    reply.Objects.Cast<Employee>().Select(e => $"{e.Id} {e.Surname} {e.FirstName} {e.CompanyPersonnelNumber}"));
+                string route = "clients/" + RouteFixture.Client1 + "/employees";
+                Assert.Equal("[{\"id\":\"00001\",\"surname\":\"Huber\",\"first_name\":\"Anna\",\"company_personnel_number\":\"A-17\"},"
+                    + "{\"id\":\"00002\",\"surname\":\"Maier\"}]", RouteFixture.Json(fixture.Run("GET", route)));
+                Assert.Equal("[{\"id\":\"00002\",\"surname\":\"Maier\"}]", RouteFixture.Json(fixture.Run("GET", route + "/00002")));
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.Json;
 using Torderel.Framework.ServiceBus.Hosting;
 
 namespace Torderel.Pws.Lug.Tests.Routes
@@ -42,6 +43,9 @@ namespace Torderel.Pws.Lug.Tests.Routes
         /// <summary>route: after hr/v1/, e.g. "clients/" + Client1 + "/employees"; referenceDate yyyy-MM-dd or null.</summary>
         public Reply Run(string method, string route, string referenceDate = "2026-01-01", string bodyJson = null)
             => host.Send(method, "hr/v1/" + route, referenceDate, bodyJson);
+
+        /// <summary>The reply's objects as compact JSON, the way the start prints them.</summary>
+        public static string Json(Reply reply) => JsonSerializer.Serialize(reply.Objects, new JsonSerializerOptions(ResourceJson.Options) { WriteIndented = false });
 
         public void Dispose()
         {

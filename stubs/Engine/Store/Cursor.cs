@@ -234,13 +234,17 @@ namespace Torderel.Pws.Lug.Engine.Store
             return Status.OK;
         });
 
-        /// <summary>Every key segment of the class must have a value.</summary>
+        /// <summary>Every key segment of the class must have a value; no other history unit of the owner may have the same key (months aside).</summary>
         public int Validate() => Run(() =>
         {
             Record r = Current ?? throw NoPosition();
             foreach (MetaKeySegment k in meta.KeySegments.Where(k => k.Attriplex != "objectId"))
                 if (Read(r, k.Attriplex).IsUndefined)
                     throw new Refusal(Status.AGG_INCORRECT, 4107, $"{meta.Name}: the key '{k.Attriplex}' has no value.");
+            var keys = meta.KeySegments.Where(k => k.Attriplex != "objectId" && meta.FindAttribute(k.Attriplex)?.DataTypeClassId != MonthTypeId).ToList();
+            if (keys.Count > 0 && DataStore.Records.Any(o => o.ClassId == ClassId && o.OwnerId == r.OwnerId && o.Unit != r.Unit
+                && keys.All(k => Read(o, k.Attriplex).CompareTo(Read(r, k.Attriplex)) == 0)))
+                throw new Refusal(Status.AGG_INCORRECT, 4117, $"{meta.Name}: a record with the key {string.Join(", ", keys.Select(k => k.Attriplex + " = '" + Read(r, k.Attriplex).ConvToOFL(Device.Database) + "'"))} exists already.");
             return Status.OK;
         });
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -13,16 +14,21 @@ using Torderel.Framework.ServiceBus;
 
 namespace Torderel.Connect.Contracts
 {
-    /// <summary>A REST resource object; it enumerates its context chain, itself first, then its parents.</summary>
+    /// <summary>
+    /// A REST resource object. As a write's context object it enumerates what the request hands on
+    /// for it: each name of the properties to write, then each value the body sent (Id names the
+    /// object and is no value). GenericWrite's update check counts these against the properties to
+    /// write plus the type's writeable properties (+1 for Id on both sides), so an update passes
+    /// only when the body sends every writeable property. Other objects enumerate nothing.
+    /// </summary>
     [Serializable]
     [DataContract]
-    public abstract class ServiceBusObject : BusinessObject, IEnumerable<BusinessObject>
+    public abstract class ServiceBusObject : BusinessObject, IEnumerable<string>
     {
-        public IEnumerator<BusinessObject> GetEnumerator()
-        {
-            for (BusinessObject item = this; item != null; item = item.Parent)
-                yield return item;
-        }
+        /// <summary>The names of the properties the request body sent for this object; set by the host.</summary>
+        internal IList<string> Sent { get; set; } = new string[0];
+
+        public IEnumerator<string> GetEnumerator() => Sent.Concat(Sent.Where(name => name != "Id")).GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

@@ -126,7 +126,9 @@ namespace Torderel.Framework.ServiceBus.Hosting
                 propertiesToWrite = new PropertiesToWrite(names);
                 bodyObject.Id = string.IsNullOrEmpty(bodyObject.Id) ? context.Id : bodyObject.Id;
                 bodyObject.Parent = context.Parent;
-                routeObjects[routeObjects.Count - 1] = bodyObject;
+                bodyObject.Sent = names;
+                // The body, hung into the route's chain, is the written object and the operation's context.
+                routeObjects[routeObjects.Count - 1] = context = bodyObject;
             }
 
             var customParameters = new Dictionary<string, string>();
@@ -211,12 +213,17 @@ namespace Torderel.Framework.ServiceBus.Hosting
             _ => "DELETE"
         };
 
-        /// <summary>A create with the id in the route is a Create too; the plug-in knows no Patch, so it is an Update.</summary>
+        /// <summary>
+        /// A create with the id in the route is a Create too. The plug-in knows no Patch: it is
+        /// CreateNew, which the plug-in writes as an update without the completeness check of a
+        /// full Update (a patch sends only what it changes).
+        /// </summary>
         private static RequestMode ToRequestMode(OperationMethod method) => method switch
         {
             OperationMethod.Get or OperationMethod.Read => RequestMode.Read,
             OperationMethod.Create or OperationMethod.CreateWithId => RequestMode.Create,
-            OperationMethod.Update or OperationMethod.Patch => RequestMode.Update,
+            OperationMethod.Update => RequestMode.Update,
+            OperationMethod.Patch => RequestMode.CreateNew,
             _ => RequestMode.Delete
         };
     }
