@@ -116,6 +116,9 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         /// <summary>Fills abrDatum with the current accounting month of the client aggregate at the handle.</summary>
         public int ErmittleAktAbrDatum(CDLCIEL_HandleAggHandle handleAggHandle, DT.Abrechnungsdatum abrDatum) { return Run(handleAggHandle, c => c.AccountingMonth(MonthOf(abrDatum))); }
 
+        /// <summary>The store reads the data file of the open data path, with no network access to speed up: both modes select alike.</summary>
+        public void SetSpeedUpAccessMode([MarshalAs(UnmanagedType.U1)] bool speedUp) { }
+
         private static int Run(CDLCIEL_HandleAggHandle handle, Func<Store.Cursor, int> step)
         {
             Store.Cursor cursor = handle == null ? null : NativeHeap.Get<Store.Cursor>(handle.GetWrappedNativeInstance());

@@ -2,10 +2,13 @@
  * Factories and members of the CIEL parameter objects, declared in their partial wrapper halves
  * where the CIEL class is not partial. Engine state of each native object: a handle holds its
  * cursor, a filter the parsed engine filter, an attribute info (and the update and connection
- * update info over it) the engine's attribute info, an attribute list the pointers appended to it.
+ * update info over it) the engine's attribute info, an attribute list the pointers appended to it,
+ * an incorrect info its mask (id, name, parameter, index), the information about a new employee or
+ * client its fields by name.
  */
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Torderel.Pws.Lug.Engine;
 using Torderel.Pws.Lug.Wrap.OM;
 using Store = Torderel.Pws.Lug.Engine.Store;
@@ -55,10 +58,36 @@ namespace Torderel.Pws.Lug.Wrap
     {
         public static CIEL.CDLCIEL_ExportOptions DefaultOptions { get { return NativeLifecycle.CreateInstance<CIEL.CDLCIEL_ExportOptions>(Tuple.Create(CIEL.CDLCIEL_ExportOptions.EValueType.eDefault)); } }
     }
+
+    public partial class Data4NewMaBaseWrapper
+    {
+        public bool New4Copy { [return: MarshalAs(UnmanagedType.U1)] get { return Field<bool>(this, nameof(New4Copy)); } [param: MarshalAs(UnmanagedType.U1)] set { Fields(this)[nameof(New4Copy)] = value; } }
+        public string MaNr { get { return Field<string>(this, nameof(MaNr)); } set { Fields(this)[nameof(MaNr)] = value; } }
+        public string Name { get { return Field<string>(this, nameof(Name)); } set { Fields(this)[nameof(Name)] = value; } }
+        public string Vorname { get { return Field<string>(this, nameof(Vorname)); } set { Fields(this)[nameof(Vorname)] = value; } }
+
+        internal static Dictionary<string, object> Fields(WrapperBase inst) { return NativeHeap.Get<Dictionary<string, object>>(inst.GetWrappedNativeInstance()); }
+        /// <summary>A field of the native object; unset ones read as default.</summary>
+        internal static T Field<T>(WrapperBase inst, string name) { return Fields(inst).TryGetValue(name, out object value) ? (T)value : default(T); }
+    }
+
+    public partial class Data4NewMdtBaseWrapper
+    {
+        public bool New4Copy { [return: MarshalAs(UnmanagedType.U1)] get { return Data4NewMaBaseWrapper.Field<bool>(this, nameof(New4Copy)); } [param: MarshalAs(UnmanagedType.U1)] set { Data4NewMaBaseWrapper.Fields(this)[nameof(New4Copy)] = value; } }
+        public string BeraterNr { get { return Data4NewMaBaseWrapper.Field<string>(this, nameof(BeraterNr)); } set { Data4NewMaBaseWrapper.Fields(this)[nameof(BeraterNr)] = value; } }
+        public string MdtNr { get { return Data4NewMaBaseWrapper.Field<string>(this, nameof(MdtNr)); } set { Data4NewMaBaseWrapper.Fields(this)[nameof(MdtNr)] = value; } }
+        public string Name { get { return Data4NewMaBaseWrapper.Field<string>(this, nameof(Name)); } set { Data4NewMaBaseWrapper.Fields(this)[nameof(Name)] = value; } }
+    }
 }
 
 namespace Torderel.Pws.Lug.Wrap.CIEL
 {
+    public partial class CDLCIEL_AddIncorrectInfo
+    {
+        /// <summary>An incorrect mask to report with Save; the store never saves an incorrect aggregate, so Save does not read it.</summary>
+        public static CDLCIEL_AddIncorrectInfo CreateInstance(int maskId, string maskName, string maskParam, int index) { return NativeLifecycle.CreateInstance<CDLCIEL_AddIncorrectInfo>(Tuple.Create(maskId, maskName, maskParam, index)); }
+    }
+
     public partial class CDLCIEL_ConnectionUpdateInfo
     {
         public static CDLCIEL_ConnectionUpdateInfo CreateInstance(OMAttriplex attriplex, ESelectionType selectionType, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool duplicateAllowed, CDLCIEL_ResultsetFilter filter)

@@ -1,6 +1,7 @@
 /*
- * Stand-in for the native engine's aggregate handle (one per CDLCIEL_HandleAggHandle): a cursor
- * over the records of one class below the parent handle's current record, restricted by a filter.
+ * Stand-in for the native engine's aggregate handle (one per CDLCIEL_HandleAggHandle, also seen
+ * as persistent aggregate OMPersAgg): a cursor over the records of one class below the parent
+ * handle's current record, restricted by a filter.
  * It positions, starts new records and history entries, reads and writes attribute values through
  * their data types, sets connections and history arrays, validates, saves and deletes. Changes
  * stay on the cursor's own copy of the record until Save. Every method returns a CIEL status code;
@@ -80,6 +81,32 @@ namespace Torderel.Pws.Lug.Engine.Store
             pos = Math.Min(pos + 1, rows.Count);
             return Current != null ? Status.OK : Status.EOF;
         });
+
+        /// <summary>Positions as TL.EPosition says: on the first (0) or last (1) row, or a step to the next (2) or previous (3); EOF past either end.</summary>
+        public int Move(int position) => Run(() =>
+        {
+            Bound();
+            pos = position == 0 ? 0 : position == 1 ? rows.Count - 1 : position == 2 ? Math.Min(pos + 1, rows.Count) : Math.Max(pos - 1, -1);
+            return Current != null ? Status.OK : Status.EOF;
+        });
+
+        /// <summary>Binds the cursor to the class, owner and set of an owner set's cursor and selects all its rows (OMPersAgg.Attach).</summary>
+        public int Attach(Cursor ownerSet) => Run(() =>
+        {
+            if (ownerSet?.meta == null) throw new Refusal(Status.INVALID_HANDLE, 4118, "The owner set is bound to no class.");
+            (meta, parentRow, set) = (ownerSet.meta, ownerSet.parentRow, ownerSet.set);
+            return Select(null);
+        });
+
+        /// <summary>Unbinds the cursor: no class, owner, set or rows; unsaved changes are dropped (OMPersAgg.Detach).</summary>
+        public void Detach()
+        {
+            (meta, parentRow, set) = (null, null, null);
+            found = new List<Record>();
+            own.Clear();
+            pending.Clear();
+            Position(found);
+        }
 
         /// <summary>Starts a new record below the parent's current record and positions on it; a running-number key gets the owner's next number.</summary>
         public int SelectNew() => Run(() =>
