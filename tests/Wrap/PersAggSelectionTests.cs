@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.CIEL;
+using Torderel.Pws.Lug.Wrap.MELI;
 using Torderel.Pws.Lug.Wrap.OM;
 using Torderel.Pws.Lug.Wrap.PS;
 using Torderel.Pws.Lug.Wrap.TL;
@@ -34,6 +35,7 @@ namespace Torderel.Pws.Lug.Tests.Wrap
         {
             server.DeinitializeThread(out _);
             server.DeinitializeGlobal(ref error);
+            MELIMessageList.GetMsgList().Reset();
             lifetime.Dispose();
         }
 
