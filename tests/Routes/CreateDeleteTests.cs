@@ -103,5 +103,19 @@ namespace Torderel.Pws.Lug.Tests.Routes
                 Assert.Equal("[{\"id\":\"K1\",\"name\":\"Brot\"}]", RouteFixture.Json(fixture.Run("GET", Client + "/cost-units")));
             }
         }
+
+        // A failure inside the engine (its data file cannot be written) is a native failure: the request stops with its text.
+        [Fact]
+        public void AnEngineFailureStopsTheWriteAsNativeException()
+        {
+            using (var fixture = new RouteFixture(Records))
+            {
+                System.IO.Directory.CreateDirectory(System.IO.Path.Combine(fixture.DataPath, "lug-data.json.tmp"));
+                Reply reply = fixture.Run("POST", Client + "/calendar-records", "2026-01-01", CalendarRecord);
+                Assert.True(reply.Stopped);
+                Assert.Contains(reply.ProcessMessages, m => m.Id == "LN22510");
+                Assert.Contains(fixture.Run("GET", Client + "/calendar-records/1").ProcessMessages, m => m.Id == "LN22622");
+            }
+        }
     }
 }

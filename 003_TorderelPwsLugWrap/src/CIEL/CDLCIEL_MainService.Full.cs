@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using Torderel.Pws.Lug.Cnet;
 using Torderel.Pws.Lug.Engine;
 using Torderel.Pws.Lug.Wrap.OM;
 using Store = Torderel.Pws.Lug.Engine.Store;
@@ -122,7 +123,17 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
         private static int Run(CDLCIEL_HandleAggHandle handle, Func<Store.Cursor, int> step)
         {
             Store.Cursor cursor = handle == null ? null : NativeHeap.Get<Store.Cursor>(handle.GetWrappedNativeInstance());
-            return cursor == null ? CIELDefines.WRAP_CIEL_INVALID_HANDLE : step(cursor);
+            if (cursor == null)
+                return CIELDefines.WRAP_CIEL_INVALID_HANDLE;
+            try
+            {
+                return step(cursor);
+            }
+            catch (Exception e)
+            {
+                // The engine answers its refusals with status codes; anything it throws is a native failure.
+                throw NativeLugException.Of(e);
+            }
         }
 
         private static Store.Filter FilterOf(CDLCIEL_ResultsetFilter filter) { return filter == null ? null : NativeHeap.Get<Store.Filter>(filter.GetWrappedNativeInstance()); }

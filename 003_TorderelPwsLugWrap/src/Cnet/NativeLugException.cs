@@ -23,6 +23,14 @@ namespace Torderel.Pws.Lug.Cnet
             SourceFile = sourceFile;
         }
 
+        /// <summary>
+        /// Eine Ausnahme, die die Funktionsbibliothek geworfen hat (ihre Ablehnungen kommen als Statuscode).
+        /// </summary>
+        internal static NativeLugException Of(Exception e)
+        {
+            return new NativeLugException(e.GetType().Name, e.Message, e.TargetSite?.Name, e.TargetSite?.DeclaringType?.FullName, e.Source);
+        }
+
         public string Reason { get; }
 
         public DateTime ErrorDate { get; }

@@ -211,7 +211,14 @@ namespace Torderel.Pws.Lug.Wrap
         }
         public void EndTransaction()
         {
-            Store.DataStore.EndTransaction();
+            try
+            {
+                Store.DataStore.EndTransaction();
+            }
+            catch (Exception e)
+            {
+                throw Cnet.NativeLugException.Of(e);
+            }
             State.Value = OM.OMTransaction.ETransactionState.eCommitted;
         }
         protected override void DisposeBaseTypes()
