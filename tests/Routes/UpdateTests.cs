@@ -87,7 +87,8 @@ namespace Torderel.Pws.Lug.Tests.Routes
         }
 
         // A historical 1:1 resource is written to the reference month's entry: a later month gets a new entry, earlier
-        // months keep theirs, and before the first entry there is none (NoHistoricalEntriesFound, not an invalid date).
+        // months keep theirs, before the first entry there is none (NoHistoricalEntriesFound, not an invalid date), and an
+        // entry written there joins the one history.
         [Fact]
         public void AHistoricalUpdateWritesTheReferenceMonthsEntry()
         {
@@ -100,6 +101,9 @@ namespace Torderel.Pws.Lug.Tests.Routes
                 Assert.Contains("\"monthly_premium_for_private_health_insurance\": 420.5", Read("2026-03-31"));
                 Assert.Contains("\"monthly_premium_for_private_nursing_insurance\": 60", Read("2026-06-01"));
                 Assert.Contains("LN22621", Read("2025-12-01"));
+                // An entry before the first one joins the same history: every month reads one object.
+                Assert.Empty(fixture.Run("PUT", Employee + "/private-insurance", "2025-06-01", body.Replace('\'', '"')).ProcessMessages);
+                Assert.Single(fixture.Run("GET", Employee + "/private-insurance", "2026-03-31").Objects);
             }
         }
     }

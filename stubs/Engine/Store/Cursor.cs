@@ -268,7 +268,7 @@ namespace Torderel.Pws.Lug.Engine.Store
             foreach (MetaKeySegment k in meta.KeySegments.Where(k => k.Attriplex != "objectId"))
                 if (Read(r, k.Attriplex).IsUndefined)
                     throw new Refusal(Status.AGG_INCORRECT, 4107, $"{meta.Name}: the key '{k.Attriplex}' has no value.");
-            var keys = meta.KeySegments.Where(k => k.Attriplex != "objectId" && meta.FindAttribute(k.Attriplex)?.DataTypeClassId != MonthTypeId).ToList();
+            List<MetaKeySegment> keys = UnitKeys();
             if (keys.Count > 0 && DataStore.Records.Any(o => o.ClassId == ClassId && o.OwnerId == r.OwnerId && o.Unit != r.Unit
                 && keys.All(k => Read(o, k.Attriplex).CompareTo(Read(r, k.Attriplex)) == 0)))
                 throw new Refusal(Status.AGG_INCORRECT, 4117, $"{meta.Name}: a record with the key {string.Join(", ", keys.Select(k => k.Attriplex + " = '" + Read(r, k.Attriplex).ConvToOFL(Device.Database) + "'"))} exists already.");
@@ -280,6 +280,9 @@ namespace Torderel.Pws.Lug.Engine.Store
             int code = Validate();
             if (code != Status.OK) return code;
             Record r = Current;
+            // A new record of a class keyed by its month alone is a further entry of the owner's one history unit.
+            if (r.Id == 0 && r.HistId == 0 && UnitKeys().Count == 0 && meta.KeySegments.Any(k => k.Attriplex != "objectId"))
+                r.HistId = DataStore.Records.FirstOrDefault(o => o.ClassId == ClassId && o.OwnerId == r.OwnerId && o.OwnerId != 0)?.Unit ?? 0;
             EnsureId(r);
             if (own.Contains(r)) DataStore.Put(r.Clone());
             pending.ForEach(DataStore.Put);
@@ -416,6 +419,9 @@ namespace Torderel.Pws.Lug.Engine.Store
 
         private static KeyValuePair<int, Dictionary<string, string>> Entry(Record r, string histArray, DateTime month) =>
             r.Hist.TryGetValue(histArray, out var entries) ? entries.LastOrDefault(e => e.Key <= month.Year * 100 + month.Month) : default;
+
+        /// <summary>The key segments that tell the history units of an owner apart (the key without its months).</summary>
+        private List<MetaKeySegment> UnitKeys() => meta.KeySegments.Where(k => k.Attriplex != "objectId" && meta.FindAttribute(k.Attriplex)?.DataTypeClassId != MonthTypeId).ToList();
 
         private static void EnsureId(Record r)
         {
