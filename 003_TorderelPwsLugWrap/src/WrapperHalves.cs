@@ -44,9 +44,9 @@ namespace Torderel.Pws.Lug.Wrap
         }
 
         /// <summary>Creates a native object bound to the engine state and its owning wrapper of type T.</summary>
-        internal static T CreateInstance<T>(object state, int size = 16) where T : WrapperBase
+        internal static T CreateInstance<T>(object state) where T : WrapperBase
         {
-            return Wrap<T>(NativeHeap.Allocate(state, size), true);
+            return Wrap<T>(NativeHeap.Allocate(state), true);
         }
 
         /// <summary>True if the native object of the wrapper is a T or derives from it (dynamic_cast).</summary>
@@ -122,8 +122,8 @@ namespace Torderel.Pws.Lug.Wrap
     }
 
     /// <summary>
-    /// Wrapper half of the object-model classes that have no native type of their own in the
-    /// wrapper (OMObject, OMDataType, OMPersAgg, ...): holds the native object as IntPtr.
+    /// Wrapper half of the classes that have no native type of their own in the wrapper
+    /// (OMObject, OMDataType, OMPersAgg, MELIMessageList, ...): holds the native object as IntPtr.
     /// </summary>
     public abstract class NativeObjectWrapper : WrapperBase, IDisposable
     {

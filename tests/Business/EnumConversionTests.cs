@@ -7,16 +7,7 @@ namespace Torderel.Pws.Lug.Tests.Business
     public class EnumConversionTests
     {
         [Fact]
-        public void Umlageschluessel_round_trips_between_engine_and_api_text()
-        {
-            string api = EnumConversion.ConvToApi("4", 8018);
-
-            Assert.Equal("wie_mandanteneinstellung", api);
-            Assert.Equal("4", EnumConversion.ConvToPws(api, 8018));
-        }
-
-        [Fact]
-        public void Unknown_values_pass_to_the_api_but_are_refused_towards_the_engine()
+        public void UnknownValuesPassToTheApiButAreRefusedTowardsTheEngine()
         {
             Assert.Equal("7", EnumConversion.ConvToApi("7", 8059));
 

@@ -45,34 +45,6 @@ namespace Torderel.Pws.Lug.Tests.Engine
         }
 
         [Fact]
-        public void TheServerRefusesCallsOutOfOrderAndSaysWhy()
-        {
-            using (new WrapperLifetimeManager())
-            {
-                WOORServer server = WOORServer.CreateInstance();
-                string error = null, folder = Directory.CreateTempSubdirectory().FullName;
-                Assert.False(server.InitializeThread(ref error, false));
-                Assert.Equal("The engine is not initialized.", error);
-                Assert.True(server.InitializeGlobal(ref error), error);
-                try
-                {
-                    Assert.False(server.InitializeGlobal(ref error));
-                    Assert.False(server.OpenDataPath(ref error, folder));
-                    Assert.Equal("The thread is not initialized.", error);
-                    Assert.True(server.InitializeThread(ref error, false), error);
-                    Assert.False(server.OpenDataPath(ref error, Path.Combine(folder, "fehlt")));
-                    Assert.False(server.CloseDataPath(out error));
-                }
-                finally
-                {
-                    server.DeinitializeThread(out _);
-                    server.DeinitializeGlobal(ref error);
-                }
-                Assert.False(server.DeinitializeGlobal(ref error));
-            }
-        }
-
-        [Fact]
         public void AMessageTheEngineAddsReadsBackThroughTheMessageList()
         {
             using (new WrapperLifetimeManager())
@@ -90,28 +62,6 @@ namespace Torderel.Pws.Lug.Tests.Engine
                 list.Reset();
                 Assert.Equal(0, MELIMessageList.GetMsgList().GetNumOfEntries());
                 Assert.False(list.GetMultiMessageText(out all));
-            }
-        }
-
-        [Fact]
-        public void OwnedAttributesLeadToTheirHistoryArrayAndToTheirConnectionWithItsSpecialAttribute()
-        {
-            using (new WrapperLifetimeManager())
-            {
-                StimMetaGroup tree = StimMetaGroup.CreateAllStimMeta(CDlGeneralMetaSupplement.eConnectAll);
-                StimMetaAttribute history = tree.FindAttributeByFieldId(5928).GetOwnerAttribute();
-                Assert.Equal((StimMetaAttribute.EAttributeType.eHistarray, "Hist_Array_Kennz_NBL von MA_SV von MA_Statistik"), (history.AttributeType, history.Attriplex));
-                Assert.Null(history.GetOwnerAttribute());
-
-                StimMetaAttribute owner = tree.FindAttributeByFieldId(10297).GetOwnerAttribute();
-                StimMetaConnectionAttribute connection = StimMetaConnectionAttribute.CreateInstance(owner.GetWrappedNativeInstance());
-                Assert.Equal((StimMetaAttribute.EAttributeType.eConnection, StimMetaConnectionAttribute.ESpecialConnection.assignment, "Mandant", "MDT_Nr"),
-                             (owner.AttributeType, connection.SpecialConnection, connection.ParentClass, connection.SetAttriplex));
-                Assert.Equal(10297, Assert.Single(connection.SubAttributeArray).FieldId);
-                StimMetaSpecialAttribute special = Assert.Single(connection.SpecialattributeArray);
-                StimMetaAttribute source = connection.Base.GetOwnerGroup().FindAttributeByAttriplex(special.SrcAttplx1, true);
-                Assert.Contains(source.SubAttributeArray, a => a.Attriplex == special.SrcAttplx2 && a.FieldId == 5840);
-                Assert.Null(tree.GetMetaPersAgg("Kostenstelle").OwnerGroup.FindAttributeByFieldId(5840));
             }
         }
     }

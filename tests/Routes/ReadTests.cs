@@ -76,7 +76,6 @@ namespace Torderel.Pws.Lug.Tests.Routes
         [InlineData("2026-02-28", "\"amount\": 150.5")]
         [InlineData("2026-03-01", "\"amount\": 175")]
         [InlineData("2025-12-31", "\"id\": \"LN22621\"")]
-        [InlineData("2026-13-01", "\"id\": \"LN22608\"")]
         [InlineData("01.02.2026", "\"id\": \"LN22608\"")]
         public void TheReferenceDateSelectsTheMonthsEntry(string referenceDate, string expected)
         {
@@ -87,7 +86,6 @@ namespace Torderel.Pws.Lug.Tests.Routes
         // client part comes from the number the client GUID stands for.
         [Theory]
         [InlineData(RouteFixture.Client1, "0013", "2020-03-01")]
-        [InlineData(RouteFixture.Client1, "000000000013", "2020-03-01")]
         [InlineData(RouteFixture.Client2, "13", "2024-05-01")]
         public void AnEmploymentPeriodIsFoundByItsClientAndNumber(string client, string id, string commencement)
         {

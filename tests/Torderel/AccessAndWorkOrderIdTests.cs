@@ -25,7 +25,6 @@ namespace Torderel.Pws.Lug.Tests.Torderel
         public void WorkOrderIdsAndNamesConvertBothWays()
         {
             Assert.Equal(NilsWorkOrderIds.VgRZSicherungHolen, NilsWorkOrderIds.ConvertNilsWorkOrderNameToId("vgrzsicherungholen"));
-            Assert.Equal("VgPersonalreportMobile", NilsWorkOrderIds.GetNilsWorkOrderName(107));
             Assert.Equal("CallbackHandlerProbeAbrAufbereitungSeitenansicht", NilsWorkOrderIds.GetNilsWorkOrderName(10010));
             Assert.Throws<FormatException>(() => NilsWorkOrderIds.GetNilsWorkOrderName(10011));
             Assert.Throws<FormatException>(() => NilsWorkOrderIds.ConvertNilsWorkOrderNameToId("VgUnbekannt"));

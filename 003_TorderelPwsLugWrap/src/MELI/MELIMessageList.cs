@@ -10,30 +10,9 @@ using Torderel.Pws.Lug.Engine.Messages;
 
 namespace Torderel.Pws.Lug.Wrap.MELI
 {
-	public class MELIMessageList : WrapperBase, IDisposable
+	public class MELIMessageList : NativeObjectWrapper
 	{
-		private bool disposed;
-		private IntPtr nativeInstance;
-
 		protected MELIMessageList() {}
-
-		public override IntPtr GetWrappedNativeInstance()
-		{
-			return nativeInstance;
-		}
-
-		protected override void SetWrappedNativeInstance(IntPtr nativeInst)
-		{
-			nativeInstance = nativeInst;
-			NativeLifecycle.Attach(this, nativeInst);
-		}
-
-		public void Dispose()
-		{
-			if (NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars))
-				nativeInstance = IntPtr.Zero;
-			GC.SuppressFinalize(this);
-		}
 
 		/// <summary>
 		/// Returns the message list of the current thread.
@@ -45,7 +24,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI
 
 		public int GetNumOfEntries()
 		{
-			return EngineMessages.GetCount(nativeInstance);
+			return EngineMessages.GetCount(GetWrappedNativeInstance());
 		}
 
 		/// <summary>
@@ -53,7 +32,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI
 		/// </summary>
 		public MELIMessage this[int i]
 		{
-			get { return NativeLifecycle.Wrap<MELIMessage>(EngineMessages.GetEntry(nativeInstance, i), false); }
+			get { return NativeLifecycle.Wrap<MELIMessage>(EngineMessages.GetEntry(GetWrappedNativeInstance(), i), false); }
 		}
 
 		/// <summary>
@@ -63,7 +42,7 @@ namespace Torderel.Pws.Lug.Wrap.MELI
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool GetText(int i, ref string text)
 		{
-			string entryText = EngineMessages.GetText(nativeInstance, i);
+			string entryText = EngineMessages.GetText(GetWrappedNativeInstance(), i);
 			if (entryText == null)
 				return false;
 			text = entryText;
@@ -78,14 +57,14 @@ namespace Torderel.Pws.Lug.Wrap.MELI
 		{
 			var texts = new List<string>();
 			for (int i = 0; i < GetNumOfEntries(); i++)
-				texts.Add(EngineMessages.GetText(nativeInstance, i));
+				texts.Add(EngineMessages.GetText(GetWrappedNativeInstance(), i));
 			text = string.Join(Environment.NewLine, texts);
 			return texts.Count > 0;
 		}
 
 		public void Reset()
 		{
-			EngineMessages.Reset(nativeInstance);
+			EngineMessages.Reset(GetWrappedNativeInstance());
 		}
 	}
 }

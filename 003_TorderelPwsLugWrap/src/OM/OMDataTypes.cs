@@ -17,7 +17,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMObject @base;
         protected OMDataType() { }
         public OMObject Base { get { return @base; } }
-        public static implicit operator OMObject(OMDataType inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
 
         public bool IsDefined() { return !Data(this).IsUndefined; }
@@ -76,7 +75,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected DTShort() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(DTShort inst) { return inst?.@base; }
-        public static implicit operator OMObject(DTShort inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
 
         public void Assign(short value) { OMDataType.Data(this).Assign(value); }
@@ -92,7 +90,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected DTChar() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(DTChar inst) { return inst?.@base; }
-        public static implicit operator OMObject(DTChar inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
 
         public void Assign(sbyte value) { OMDataType.Data(this).Assign(value); }
@@ -107,7 +104,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMEnumeration() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(OMEnumeration inst) { return inst?.@base; }
-        public static implicit operator OMObject(OMEnumeration inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
 
         public static bool IsOfType(OMDataType value) { return NativeLifecycle.IsOfType<OMEnumeration>(value); }
@@ -118,8 +114,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMDataType @base;
         protected OMStorableSet() { }
         public OMDataType Base { get { return @base; } }
-        public static implicit operator OMDataType(OMStorableSet inst) { return inst?.@base; }
-        public static implicit operator OMObject(OMStorableSet inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
     }
 
@@ -128,9 +122,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMStorableSet @base;
         protected OMOwnerSet() { }
         public OMStorableSet Base { get { return @base; } }
-        public static implicit operator OMStorableSet(OMOwnerSet inst) { return inst?.@base; }
-        public static implicit operator OMDataType(OMOwnerSet inst) { return inst?.@base; }
-        public static implicit operator OMObject(OMOwnerSet inst) { return (OMDataType)inst; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
     }
 }

@@ -2,10 +2,11 @@
  * The object model's root classes: OMObject and the aggregate line OMAddressable, OMOwner,
  * OMAggregate and OMPersAgg. Like the other wrappers, each holds the native object and keeps the
  * managed object of its C++ base class in @base (filled by the lifecycle half over the same native
- * pointer); Base and the implicit conversions walk that chain to every ancestor. The engine state of
- * an OMPersAgg is the store cursor of its aggregate (the one of a CDLCIEL_HandleAggHandle over the
- * same pointer); its Select, Save, Attach and Detach calls return that cursor's CIEL status code,
- * WRAP_CIEL_INVALID_HANDLE without one. Key ids and lock flags do not change the result.
+ * pointer); Base walks that chain, and OMAddressable, OMOwner and OMAggregate also convert to their
+ * direct base. The engine state of an OMPersAgg is the store cursor of its aggregate (the one of a
+ * CDLCIEL_HandleAggHandle over the same pointer); its Select, Save, Attach and Detach calls return
+ * that cursor's CIEL status code, WRAP_CIEL_INVALID_HANDLE without one. Key ids and lock flags do
+ * not change the result.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -34,7 +35,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMOwner() { }
         public OMAddressable Base { get { return @base; } }
         public static implicit operator OMAddressable(OMOwner inst) { return inst?.@base; }
-        public static implicit operator OMObject(OMOwner inst) { return inst?.@base; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
     }
 
@@ -44,8 +44,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMAggregate() { }
         public OMOwner Base { get { return @base; } }
         public static implicit operator OMOwner(OMAggregate inst) { return inst?.@base; }
-        public static implicit operator OMAddressable(OMAggregate inst) { return inst?.@base; }
-        public static implicit operator OMObject(OMAggregate inst) { return (OMAddressable)inst; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
     }
 
@@ -58,10 +56,6 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMAggregate @base;
         protected OMPersAgg() { }
         public OMAggregate Base { get { return @base; } }
-        public static implicit operator OMAggregate(OMPersAgg inst) { return inst?.@base; }
-        public static implicit operator OMOwner(OMPersAgg inst) { return inst?.@base; }
-        public static implicit operator OMAddressable(OMPersAgg inst) { return (OMOwner)inst; }
-        public static implicit operator OMObject(OMPersAgg inst) { return (OMOwner)inst; }
         protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
         /// <summary>No sort key: records in the order of their object ids.</summary>
         public static OMKeyId NoKey { get { return OMKeyId.CreateInstance(0, 0); } }

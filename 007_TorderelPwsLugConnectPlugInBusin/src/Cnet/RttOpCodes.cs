@@ -1,6 +1,6 @@
 /*
  * Real-time-tracing operation codes of the plug-in, one per traced scope: the first argument of
- * TraceScope.
+ * TraceScope. The empty namespace below is one that LugBaseBusinessSubject imports.
  */
 namespace Torderel.Pws.Lug.Cnet
 {

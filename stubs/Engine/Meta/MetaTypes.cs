@@ -81,7 +81,6 @@ namespace Torderel.Pws.Lug.Engine.Meta
     public sealed class MetaKeySegment
     {
         public string Attriplex { get; internal set; }
-        public int FieldId { get; internal set; }
         public IntPtr Native { get; internal set; }
     }
 

@@ -21,7 +21,6 @@ namespace Torderel.Pws.Lug.Engine.Meta
             public MetaGroup Root;
             public List<MetaPersAgg> PersAggs = new List<MetaPersAgg>();
             public Dictionary<int, MetaAttribute> ByFieldId = new Dictionary<int, MetaAttribute>();
-            public Dictionary<string, MetaAttribute> ByAddress = new Dictionary<string, MetaAttribute>();
         }
 
         private static readonly Lazy<Model> model = new Lazy<Model>(Load);
@@ -31,16 +30,11 @@ namespace Torderel.Pws.Lug.Engine.Meta
         /// <summary>The root group of the tree (loads the metadata on first use).</summary>
         public static MetaGroup Root => model.Value.Root;
 
-        public static IReadOnlyList<MetaPersAgg> PersAggs => model.Value.PersAggs;
-
         public static MetaPersAgg GetPersAgg(int classId) => model.Value.PersAggs.FirstOrDefault(p => p.ClassId == classId);
 
         public static MetaPersAgg FindPersAgg(string name) => model.Value.PersAggs.FirstOrDefault(p => p.Name == name);
 
         public static MetaAttribute FindAttributeByFieldId(int fieldId) => model.Value.ByFieldId.TryGetValue(fieldId, out MetaAttribute a) ? a : null;
-
-        /// <summary>The first attribute (in file order) with that address ("attr" or "attr von owner").</summary>
-        public static MetaAttribute FindAttribute(string attriplex) => attriplex != null && model.Value.ByAddress.TryGetValue(attriplex, out MetaAttribute a) ? a : null;
 
         // The data file's names of the wrapper's StimMetaConnectionAttribute.ESpecialConnection, in its order.
         private static readonly string[] specialConnections =
@@ -124,7 +118,6 @@ namespace Torderel.Pws.Lug.Engine.Meta
                 a.SubAttributes = (e.Sub ?? new List<AttributeEntry>()).SelectMany(s => Build(m, s, persAgg, a)).ToList();
                 if (fieldId != -1 && !m.ByFieldId.TryAdd(fieldId, a))
                     throw new InvalidDataException($"Metadata: field id {fieldId} is given twice.");
-                m.ByAddress.TryAdd(a.Address, a);
 
                 a.Native = NativeHeap.Allocate(a, 96, engineOwned: true);
                 Marshal.WriteInt32(a.Native, 4, a.FieldId);
@@ -155,7 +148,7 @@ namespace Torderel.Pws.Lug.Engine.Meta
         {
             MetaAttribute a = m.ByFieldId.TryGetValue(fieldId, out MetaAttribute found) && found.PersAgg == persAgg ? found
                 : throw new InvalidDataException($"Metadata: key field {fieldId} is no attribute of '{persAgg.Name}'.");
-            var segment = new MetaKeySegment { Attriplex = a.Attriplex, FieldId = fieldId };
+            var segment = new MetaKeySegment { Attriplex = a.Attriplex };
             segment.Native = NativeHeap.Allocate(segment, 16, engineOwned: true);
             WriteText(segment.Native, 0, segment.Attriplex);
             Marshal.WriteInt32(segment.Native, 12, fieldId);

@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.Engine
     public static class Session
     {
         private static readonly object sync = new object();
-        private static bool globallyInitialized, dataPathOpen;
+        private static bool globallyInitialized;
         private static string activeDataPath;
         [ThreadStatic] private static bool threadInitialized;
 
@@ -45,7 +45,7 @@ namespace Torderel.Pws.Lug.Engine
             {
                 if (!globallyInitialized)
                     return Fail(out errorText, "The engine is not initialized.");
-                if (dataPathOpen)
+                if (DataStore.IsOpen)
                     CloseDataPath(out errorText);
                 globallyInitialized = false;
                 errorText = string.Empty;
@@ -85,8 +85,6 @@ namespace Torderel.Pws.Lug.Engine
                     return Fail(out errorText, "The thread is not initialized.");
                 if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
                     return Fail(out errorText, $"The data path '{folder}' is no folder.");
-                if (dataPathOpen)
-                    CloseDataPath(out errorText);
                 try
                 {
                     DataStore.Open(folder);
@@ -96,7 +94,6 @@ namespace Torderel.Pws.Lug.Engine
                     return Fail(out errorText, $"The data path '{folder}' could not be opened: {e.Message}");
                 }
                 activeDataPath = Path.GetFullPath(folder);
-                dataPathOpen = true;
                 errorText = string.Empty;
                 return true;
             }
@@ -106,10 +103,9 @@ namespace Torderel.Pws.Lug.Engine
         {
             lock (sync)
             {
-                if (!dataPathOpen)
+                if (!DataStore.IsOpen)
                     return Fail(out errorText, "No data path is open.");
                 DataStore.Close();
-                dataPathOpen = false;
                 errorText = string.Empty;
                 return true;
             }

@@ -56,25 +56,20 @@ namespace Torderel.Pws.Lug.Engine.Store
         private static string file;
         private static string snapshot;
 
-        public static string Folder { get; private set; }
         public static bool IsOpen => data != null;
-        public static bool InTransaction => snapshot != null;
         public static IEnumerable<Record> Records => data?.Records ?? Enumerable.Empty<Record>();
 
         public static void Open(string folder)
         {
             Close();
-            if (!Directory.Exists(folder))
-                throw new DirectoryNotFoundException(folder);
             file = Path.Combine(folder, FileName);
             data = File.Exists(file) ? JsonSerializer.Deserialize<Content>(File.ReadAllText(file)) : new Content();
-            Folder = folder;
         }
 
         public static void Close()
         {
             data = null;
-            snapshot = file = Folder = null;
+            snapshot = file = null;
         }
 
         public static Record Find(long id) => id == 0 ? null : Records.FirstOrDefault(r => r.Id == id);

@@ -3,7 +3,6 @@
  * directories by GUID, both read from the start's settings.
  */
 using System;
-using System.IO;
 using Torderel.Framework.ServiceBus.Hosting;
 
 namespace Torderel.ConfigDB

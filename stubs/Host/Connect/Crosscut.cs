@@ -56,9 +56,7 @@ namespace Torderel.Connect.Contracts.ServiceBus
                 && t.GetCustomAttribute<BusinessSubjectAttribute>(false)?.Name == businessSubjectTypeRef);
             if (subjectType == null)
             {
-                ProcessMessage message = HostMessages.UnknownBusinessSubject(businessSubjectTypeRef);
-                request.GetTorderelConnectOperationResult().ProcessMessages.Add(message);
-                request.SetStopped(message.Description);
+                request.Stop(HostMessages.UnknownBusinessSubject(businessSubjectTypeRef));
                 return;
             }
 

@@ -2,7 +2,6 @@
  * The host stand-in's reply to one request: the result objects, the process messages, and whether
  * (and why) the request was stopped.
  */
-using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using Torderel.Connect.Contracts.Extensions;
@@ -16,15 +15,12 @@ namespace Torderel.Framework.ServiceBus.Hosting
         {
             Stopped = request.IsStopped;
             StopReason = request.StopReason;
-            Error = request.Error;
             ProcessMessages = request.GetTorderelConnectOperationResult().ProcessMessages;
         }
 
         public bool Stopped { get; }
 
         public string StopReason { get; }
-
-        public Exception Error { get; }
 
         public List<BusinessObject> Objects { get; } = new List<BusinessObject>();
 

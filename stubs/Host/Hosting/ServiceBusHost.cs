@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Text.Json;
 using Torderel.ConfigDB;
 using Torderel.Connect.Contracts;
-using Torderel.Connect.Contracts.Extensions;
 using Torderel.Connect.Contracts.Message;
 using Torderel.Connect.Contracts.Parameters;
 using Torderel.Connect.Contracts.Parameters.KnownParameters;
@@ -145,7 +144,7 @@ namespace Torderel.Framework.ServiceBus.Hosting
             var operation = (ResourceOperation)Activator.CreateInstance(operationType);
             RunSteps(operation.GetProcessStepNames(), repository, request);
 
-            var reply = Stop(request, null);
+            var reply = new Reply(request);
             if (!request.IsStopped && operation.ExpectedResultType != null
                 && (parameter.RequestMode == RequestMode.Read || operation.ShouldWriteObjectOfExpectedTypeToResponse)
                 && repository.TryGetContent(operation.ExpectedResultType, out IEnumerable<BusinessObject> results))
@@ -161,7 +160,7 @@ namespace Torderel.Framework.ServiceBus.Hosting
             {
                 if (!steps.TryGetValue(name, out Type type))
                 {
-                    Stop(request, HostMessages.UnknownStep(name));
+                    request.Stop(HostMessages.UnknownStep(name));
                     return;
                 }
 
@@ -176,8 +175,7 @@ namespace Torderel.Framework.ServiceBus.Hosting
                 catch (Exception exception)
                 {
                     Tracer.Error("ServiceBus", exception.ToString());
-                    request.SetErroneous(exception);
-                    Stop(request, HostMessages.StepFailed(name, exception));
+                    request.Stop(HostMessages.StepFailed(name, exception));
                     done.ForEach(s => s.Rollback(ticket));
                     return;
                 }
@@ -188,11 +186,7 @@ namespace Torderel.Framework.ServiceBus.Hosting
 
         private static Reply Stop(ServiceRequest request, ProcessMessage message)
         {
-            if (message != null)
-            {
-                request.GetTorderelConnectOperationResult().ProcessMessages.Add(message);
-                request.SetStopped(message.Description);
-            }
+            request.Stop(message);
             return new Reply(request);
         }
 

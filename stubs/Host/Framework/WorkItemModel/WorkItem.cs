@@ -11,17 +11,10 @@ namespace Torderel.Framework.WorkItemModel
 {
     public class WorkItem
     {
-        private readonly WorkItem parent;
+        /// <summary>The host holds a single work item, the root.</summary>
+        public WorkItem RootWorkItem => this;
 
-        public WorkItem(WorkItem parent = null)
-        {
-            this.parent = parent;
-            Services = new ServiceCollection();
-        }
-
-        public WorkItem RootWorkItem => parent == null ? this : parent.RootWorkItem;
-
-        public ServiceCollection Services { get; }
+        public ServiceCollection Services { get; } = new ServiceCollection();
     }
 
     public class ServiceCollection

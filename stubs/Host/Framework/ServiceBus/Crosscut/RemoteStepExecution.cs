@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Torderel.Connect.Contracts.Extensions;
 using Torderel.Connect.Contracts.Parameters;
 using Torderel.Connect.Contracts.ServiceBus.Crosscut.Operations;
 using Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution.Attributes;
@@ -36,7 +35,7 @@ namespace Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution
             ICrosscutService service = Host.GetRemoteService(RemoteServiceKey);
             if (service == null)
             {
-                Stop(HostMessages.NoRemoteService(RemoteServiceKey));
+                CurrentRequest.Stop(HostMessages.NoRemoteService(RemoteServiceKey));
                 return;
             }
 
@@ -48,7 +47,7 @@ namespace Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution
             {
                 if (!Repository.TryGetContent(input.Type, out IEnumerable<BusinessObject> objects) && input.Mode != InputMode.Optional)
                 {
-                    Stop(HostMessages.MissingInput(input.Type, GetType()));
+                    CurrentRequest.Stop(HostMessages.MissingInput(input.Type, GetType()));
                     return;
                 }
                 foreach (BusinessObject item in objects)
@@ -72,12 +71,6 @@ namespace Torderel.Framework.ServiceBus.Crosscut.RemoteStepExecution
 
         protected override void RollbackInternal(Acknowledgement ticket)
         {
-        }
-
-        private void Stop(Torderel.Connect.Contracts.Message.ProcessMessage message)
-        {
-            CurrentRequest.GetTorderelConnectOperationResult().ProcessMessages.Add(message);
-            CurrentRequest.SetStopped(message.Description);
         }
     }
 }
