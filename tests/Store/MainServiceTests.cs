@@ -1,39 +1,21 @@
 using System;
 using System.IO;
+using Torderel.Pws.Lug.Tests.Wrap;
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.CIEL;
 using Torderel.Pws.Lug.Wrap.DT;
 using Torderel.Pws.Lug.Wrap.MELI;
 using Torderel.Pws.Lug.Wrap.OM;
 using Torderel.Pws.Lug.Wrap.TL;
-using Torderel.Pws.Lug.Wrap.WOOR;
 using Xunit;
 
 namespace Torderel.Pws.Lug.Tests.Store
 {
     /// <summary>The store through CDLCIEL_MainService, on a fresh data path per test.</summary>
     [Collection("Engine session")]
-    public class MainServiceTests : IDisposable
+    public class MainServiceTests : DataPathSessionTest
     {
         private const string NblArray = "Hist_Array_Kennz_NBL von MA_SV von MA_Statistik";
-        private readonly WrapperLifetimeManager lifetime = new WrapperLifetimeManager();
-        private readonly WOORServer server = WOORServer.CreateInstance();
-        private readonly string folder = Directory.CreateTempSubdirectory().FullName;
-        private readonly CDLCIEL_MainService service = CDLCIEL_MainService.CreateInstance();
-        private string error = string.Empty;
-
-        public MainServiceTests()
-        {
-            Assert.True(server.InitializeGlobal(ref error) && server.InitializeThread(ref error, false) && server.OpenDataPath(ref error, folder), error);
-            MELIMessageList.GetMsgList().Reset();
-        }
-
-        public void Dispose()
-        {
-            server.DeinitializeThread(out _);
-            server.DeinitializeGlobal(ref error);
-            lifetime.Dispose();
-        }
 
         private CDLCIEL_HandleAggHandle Open(ushort classId, string filter, CDLCIEL_HandleAggHandle parent, int expected)
         {

@@ -1,42 +1,20 @@
-using System;
-using System.IO;
 using Torderel.Pws.Lug.Wrap;
 using Torderel.Pws.Lug.Wrap.CIEL;
-using Torderel.Pws.Lug.Wrap.MELI;
 using Torderel.Pws.Lug.Wrap.OM;
 using Torderel.Pws.Lug.Wrap.PS;
 using Torderel.Pws.Lug.Wrap.TL;
-using Torderel.Pws.Lug.Wrap.WOOR;
 using Xunit;
 
 namespace Torderel.Pws.Lug.Tests.Wrap
 {
     /// <summary>The selection of a persistent aggregate (PS.Kostenstelle over the cursor of a handle) on a fresh data path.</summary>
     [Collection("Engine session")]
-    public class PersAggSelectionTests : IDisposable
+    public class PersAggSelectionTests : DataPathSessionTest
     {
-        private readonly WrapperLifetimeManager lifetime = new WrapperLifetimeManager();
-        private readonly WOORServer server = WOORServer.CreateInstance();
-        private readonly CDLCIEL_MainService service = CDLCIEL_MainService.CreateInstance();
-        private string error = string.Empty;
-
         /// <summary>Views a native object as wrapper T (one engine object, one pointer for the whole chain).</summary>
         private abstract class View : WrapperBase
         {
             public static T As<T>(WrapperBase inst) where T : WrapperBase { return GetOrCreateWrapper<T>(typeof(T).FullName, inst.GetWrappedNativeInstance(), false); }
-        }
-
-        public PersAggSelectionTests()
-        {
-            Assert.True(server.InitializeGlobal(ref error) && server.InitializeThread(ref error, false) && server.OpenDataPath(ref error, Directory.CreateTempSubdirectory().FullName), error);
-        }
-
-        public void Dispose()
-        {
-            server.DeinitializeThread(out _);
-            server.DeinitializeGlobal(ref error);
-            MELIMessageList.GetMsgList().Reset();
-            lifetime.Dispose();
         }
 
         private string Number(CDLCIEL_HandleAggHandle handle)
