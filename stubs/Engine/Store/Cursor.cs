@@ -75,12 +75,7 @@ namespace Torderel.Pws.Lug.Engine.Store
             return Position(found);
         });
 
-        public int SelectNext() => Run(() =>
-        {
-            Bound();
-            pos = Math.Min(pos + 1, rows.Count);
-            return Current != null ? Status.OK : Status.EOF;
-        });
+        public int SelectNext() => Move(2);
 
         /// <summary>Positions as TL.EPosition says: on the first (0) or last (1) row, or a step to the next (2) or previous (3); EOF past either end.</summary>
         public int Move(int position) => Run(() =>
