@@ -127,17 +127,16 @@ namespace Torderel.Pws.Lug.Wrap
         /// </summary>
         protected static void RegisterWrapper(string typeName, IntPtr nativeInst, WrapperBase wrapper)
         {
-            if (GetRegisteredWrapper(typeName, nativeInst) != null)
-            {
-                // Rejecting the duplicate matters because the indexer assignment below would
-                // otherwise replace the registered wrapper without notice.
-                throw new Exception("Multiple CLR wrappers for one native instance not allowed!");
-            }
-
             typeDictionaryMutex.WaitOne();
             try 
             {
                 var instanceDictionary = GetInstanceDictionary(typeName);
+                if (instanceDictionary.ContainsKey(nativeInst))
+                {
+                    // Rejecting the duplicate matters because the indexer assignment below would
+                    // otherwise replace the registered wrapper without notice.
+                    throw new Exception("Multiple CLR wrappers for one native instance not allowed!");
+                }
                 instanceDictionary[nativeInst] = wrapper;
             }
             finally 
