@@ -42,6 +42,18 @@ namespace Torderel.Pws.Lug.Tests.Routes
             }
         }
 
+        // A client GUID that no target holds is not found, though the body names a number.
+        [Fact]
+        public void AClientThatNoTargetHoldsIsNotFoundThoughTheBodyNamesANumber()
+        {
+            using (var fixture = new RouteFixture(Records))
+            {
+                Reply reply = fixture.Run("POST", "clients/11111111-2222-3333-4444-555555555555", "2026-01-01", "{\"name\":\"Drei\",\"number\":3}");
+                Assert.True(reply.Stopped);
+                Assert.Equal("LN22622", Assert.Single(reply.ProcessMessages).Id);
+            }
+        }
+
         // A delete removes the record: a later read of it, and a second delete, find nothing (ObjectNotFound).
         [Theory]
         [InlineData(Client + "/calendar-records", "/1", CalendarRecord)]

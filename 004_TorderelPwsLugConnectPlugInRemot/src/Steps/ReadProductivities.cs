@@ -50,6 +50,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.RemoteConnector.Steps
             InitialProductivity initialProductivity = Repository.GetSingularContent<InitialProductivity>();
             Repository.Remove(initialProductivity);
 
+            // The number is set again only from a target that matches the client's GUID.
+            if (!noClientsInContext)
+                client.Number = 0;
             DataPathListInternal dataPathCollector = new DataPathListInternal();
             foreach (var targetProd in initialProductivity.TargetProductivities)
             {
