@@ -2559,7 +2559,7 @@ internal partial class Module1
                         {
                             // This is a smaller fallback when the larger reallocation fails; end
                             // keeps its distance from begin in the moved block.
-                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*__pexit_list_size*4+8));
+                            IntPtr grown = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*__pexit_list_size*4+16));
                             end = (delegate*<void>*)((nint)grown.ToPointer()-(nint)begin+(nint)end);
                             begin = (delegate*<void>*)grown.ToPointer();
                             *__pexit_list_size = *__pexit_list_size+4;
