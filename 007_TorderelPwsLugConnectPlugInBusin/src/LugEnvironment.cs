@@ -57,6 +57,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 		/// Disconnect.
 		/// </summary>
 		private static Mutex businessLogicExecutionMutex;
+		private static ResolveEventHandler assemblyResolveHandler;
 
 		[ServiceDependency]
 		public WorkItem WorkItem { get; set; }
@@ -270,8 +271,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						// Resolves a missing assembly from this assembly's directory by the part
 						// of the requested name before the first comma, e.g. "Foo, Version=…"
 						// becomes "<dir>/Foo.dll"; returns null if that file does not exist. A new
-						// handler is added each time the server is created.
-						AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
+						// handler is added each time the server is created and removed at shutdown.
+						assemblyResolveHandler = (sender, args) =>
 						{
 							var applicationDirectoryPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 							var resolver = args.Name.Split(',')[0];
@@ -284,6 +285,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 
 							return Assembly.LoadFrom(dll);
 						};
+						AppDomain.CurrentDomain.AssemblyResolve += assemblyResolveHandler;
 
 						if (rootWorkItem != null)
 						{
@@ -348,6 +350,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						globallyInitialized = false;
 						woorServer.Dispose();
 						woorServer = null;
+					}
+
+					if (assemblyResolveHandler != null)
+					{
+						AppDomain.CurrentDomain.AssemblyResolve -= assemblyResolveHandler;
+						assemblyResolveHandler = null;
 					}
 
 					if (stimMetadata != null)
