@@ -752,7 +752,7 @@ internal partial class Module1
                             // When the large reallocation fails, a smaller one is tried; end is
                             // moved by its offset from the old begin so it points at the same slot
                             // in the moved block.
-                            IntPtr block = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*(int*)__pexit_list_size * 4 + 8));
+                            IntPtr block = Marshal.ReAllocHGlobal(new IntPtr((void*)begin), new IntPtr(*(int*)__pexit_list_size * 4 + 16));
                             end = (delegate*<void>*)((nint)block.ToPointer() - (nint)begin + (nint)end);
                             begin = (delegate*<void>*)block.ToPointer();
                             *(int*)__pexit_list_size = *(int*)__pexit_list_size + 4;
