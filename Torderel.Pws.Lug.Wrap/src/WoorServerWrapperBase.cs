@@ -1,7 +1,7 @@
 /*
  * Holds the typed pointer to a native WOORServer, starting null, and returns it raw for generic
- * native calls or typed for direct use. Both Dispose and InternalDispose end in bzk, and the
- * disposing argument is ignored.
+ * native calls or typed for direct use. Both Dispose and InternalDispose end in
+ * ReleaseNativeInstance, and the disposing argument is ignored.
  */
 namespace Torderel.Pws.Lug.Wrap
 {
@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap
 
         private void InternalDispose()
         {
-            bzk();
+            ReleaseNativeInstance();
         }
 
         public override unsafe IntPtr GetWrappedNativeInstance()
@@ -40,7 +40,7 @@ namespace Torderel.Pws.Lug.Wrap
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            bzk();
+            ReleaseNativeInstance();
         }
 
         public void Dispose()

@@ -546,7 +546,7 @@ namespace Torderel.Pws.Lug.Wrap
     public partial class OutputFormatWrapperBase
     {
         protected override unsafe void SetWrappedNativeInstance(IntPtr nativeInst) { nativeInstance = (TLOutputFormat*)nativeInst; NativeLifecycle.Attach(this, nativeInst); }
-        private void bzi() { NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars); }
+        private void ReleaseNativeInstance() { NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars); }
 
         /// <summary>An output format of the given type.</summary>
         public static TL.TLOutputFormat CreateInstance(TL.TLOutputFormat.EOutputFormatType formatType) { return NativeLifecycle.CreateInstance<TL.TLOutputFormat>(formatType); }
@@ -621,7 +621,7 @@ namespace Torderel.Pws.Lug.Wrap
     public partial class WoorServerWrapperBase
     {
         protected override unsafe void SetWrappedNativeInstance(IntPtr nativeInst) { nativeInstance = (WOORServer*)nativeInst; NativeLifecycle.Attach(this, nativeInst); }
-        private void bzk() { NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars); }
+        private void ReleaseNativeInstance() { NativeLifecycle.Release(this, ref disposed, DisposeBaseTypes, FreeAllRegisteredPChars); }
     }
 
     public partial class ZifferNativeWrapper
