@@ -41,10 +41,10 @@ namespace Torderel.Pws.Lug.Wrap
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// With A_0 true the release runs and the method returns at once.
-			if (A_0)
+			// With disposing true the release runs and the method returns at once.
+			if (disposing)
 			{
 				this.ReleaseNativeInstance();
 				return;
