@@ -27,7 +27,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		public override unsafe IntPtr GetWrappedNativeInstance()
 		{
-			return (IntPtr)((void*)((byte*)this.nativeInstance));
+			return (IntPtr)((void*)this.nativeInstance);
 		}
 
 		public unsafe global::MDT_Ausfallschluessel.ASF_PseudoAttr* GetTypedWrappedNativeInstance()

@@ -26,7 +26,7 @@ namespace Torderel.Pws.Lug.Wrap
 
 		public override unsafe IntPtr GetWrappedNativeInstance()
 		{
-			return (IntPtr)((void*)((byte*)this.nativeInstance));
+			return (IntPtr)((void*)this.nativeInstance);
 		}
 
 		public unsafe global::PtrListHandle* GetTypedWrappedNativeInstance()
