@@ -215,10 +215,10 @@ namespace Torderel.Pws.Lug.Wrap
             {
                 // Instances that do not implement IDisposable are skipped; if one Dispose throws,
                 // the instances after it are not disposed and the list is not cleared.
-                IDisposable dl = instance as IDisposable;
-                if (dl != null)
+                IDisposable disposable = instance as IDisposable;
+                if (disposable != null)
                 {
-                    dl.Dispose();
+                    disposable.Dispose();
                 }
             }
             managedInstances.Clear();
