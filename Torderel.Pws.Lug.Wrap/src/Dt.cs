@@ -124,7 +124,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDataType Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Lets a DTLong stand where an int is expected: int n = field; reads field.Value(). No
@@ -227,7 +227,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDataType Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// string text = s; calls s.Value(). Unlike the object conversions above, a null s
@@ -324,7 +324,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDataType Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// DateTime is a value type, so there is no null result to fall back on: converting a
@@ -418,7 +418,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDataType Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// The target is double, not decimal, so the result holds only what a double can
@@ -580,7 +580,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDataType Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Passes a null format, so the text is whatever OMDataType.ConvToStr returns when
@@ -719,7 +719,7 @@ namespace Torderel.Pws.Lug.Wrap
 
             /// <summary>
             /// OMDBKey under this sort order. OMDBKey derives from OMDBKeyWrapper, which implements
-            /// IDisposable, so the cast in DisposeBaseTypes holds.
+            /// IDisposable, so DisposeBaseTypes can dispose it directly.
             /// </summary>
             private OMDBKey @base;
             protected OMSortOrder() { }
@@ -738,7 +738,7 @@ namespace Torderel.Pws.Lug.Wrap
             public OMDBKey Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
         }
     }
@@ -898,7 +898,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTString Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Stores input in the DTString and returns this, so b.Assign("x").Value() writes and
@@ -1006,7 +1006,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTString Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Forwards the text to the DTString and returns this for chaining.
@@ -1119,7 +1119,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTShort Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Takes a short, so callers must narrow wider values to the range -32768 to 32767
@@ -1226,7 +1226,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTShort Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Stores the short in the DTShort and returns this, so calls can be chained.
@@ -1338,7 +1338,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTChar Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Takes an sbyte, so the value must lie in -128 to 127; a char such as 'J' needs an
@@ -1447,7 +1447,7 @@ namespace Torderel.Pws.Lug.Wrap
             public Torderel.Pws.Lug.Wrap.OM.DTString Base { get { return this.@base; } }
             protected override void DisposeBaseTypes()
             {
-                ((IDisposable)@base)?.Dispose();
+                @base?.Dispose();
             }
             /// <summary>
             /// Forwards the text to the DTString and returns this for chaining.
