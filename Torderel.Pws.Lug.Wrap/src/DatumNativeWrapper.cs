@@ -57,7 +57,7 @@ namespace Torderel.Pws.Lug.Wrap
     public void Dispose()
     {
       this.Dispose(true);
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
   }
 }
