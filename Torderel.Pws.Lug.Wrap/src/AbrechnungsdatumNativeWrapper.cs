@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe AbrechnungsdatumNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Abrechnungsdatum *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

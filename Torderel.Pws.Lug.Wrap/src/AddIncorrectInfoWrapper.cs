@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe AddIncorrectInfoWrapper() 
         {
-            nativeInstance = (CDLCIEL_AddIncorrectInfo *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -30,7 +30,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe BeraternummerNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Beraternummer *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe ConnectionUpdateInfoWrapper() 
         {
-            nativeInstance = (CDLCIEL_ConnectionUpdateInfo *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe Data4NewMaBaseWrapper() 
         {
-            nativeInstance = (CDLCIEL_Data4NewMABase *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -43,7 +43,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe Data4NewMaWrapper() 
         {
-            nativeInstance = (CDLCIEL_Data4NewMA *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe Data4NewMdtBaseWrapper() 
         {
-            nativeInstance = (CDLCIEL_Data4NewMDTBase *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

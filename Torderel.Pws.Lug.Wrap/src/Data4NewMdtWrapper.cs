@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe Data4NewMdtWrapper() 
         {
-            nativeInstance = (CDLCIEL_Data4NewMDT *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -30,7 +30,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe DatumNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Datum *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

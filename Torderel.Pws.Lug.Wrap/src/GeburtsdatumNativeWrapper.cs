@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe GeburtsdatumNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Geburtsdatum *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

@@ -45,7 +45,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe HandleAggHandleWrapper() 
         {
-            nativeInstance = (CIEL_HandleAggHandle_Festbe_abzug *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -43,7 +43,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe MainServiceWrapper() 
         {
-            nativeInstance = (CDLCIEL_MainService *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

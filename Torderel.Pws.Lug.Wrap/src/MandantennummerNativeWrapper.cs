@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe MandantennummerNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Mandantennummer *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

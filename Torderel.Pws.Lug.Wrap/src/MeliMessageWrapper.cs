@@ -42,7 +42,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe MeliMessageWrapper() 
         {
-            nativeInstance = (MELIMessage *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe NachnamenNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Nachnamen *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe PersonalnummerNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Personalnummer *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

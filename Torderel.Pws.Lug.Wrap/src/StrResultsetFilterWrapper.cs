@@ -45,7 +45,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe StrResultsetFilterWrapper() 
         {
-            nativeInstance = (CDLCIEL_StrResultsetFilter *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -43,7 +43,7 @@ namespace Torderel.Pws.Lug.Wrap
         
         protected unsafe UpdateInfoWrapper() 
         {
-            nativeInstance = (CDLCIEL_UpdateInfo *) 0;
+            nativeInstance = null;
             disposed = false;
         }
         

@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe VornamenNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.Vornamen *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe ZmsdMdtnameNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.ZMSD_MDTname *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 

@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.Wrap
 
     protected unsafe ZmsdNummerNativeWrapper()
     {
-      this.nativeInstance = (Torderel.Pws.Lug.Wrap.ZMSD_Nummer *) 0;
+      this.nativeInstance = null;
       this.disposed = false;
     }
 
