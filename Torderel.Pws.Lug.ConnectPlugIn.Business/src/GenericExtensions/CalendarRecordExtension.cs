@@ -50,8 +50,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 					throw new TechnicalException(GeneralConstants.Messages.MandatoryFieldIsMissing("PersonnelNumber"));
 				}
 				object obj = property.GetValue(singularContent);
-				bool flag = obj == null;
-				if (flag)
+				if (obj == null)
 				{
 					throw new TechnicalException(GeneralConstants.Messages.MandatoryFieldIsMissing(property.Name));
 				}
@@ -67,8 +66,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Client));
 			Abrechnungsdatum abrechnungsdatum = Abrechnungsdatum.CreateInstance();
-			bool flag = elementByType == null;
-			if (flag)
+			if (elementByType == null)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.HierarchyElementNotFound(typeof(Client)));
 			}
@@ -78,13 +76,11 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			object obj;
 			// Without an entry under 14342 the method stops here, which skips GueltigAbMonat, the
 			// value split and the update check.
-			bool flag2 = !requestContext.ValueDictionary.TryGetValue(14342, out obj);
-			if (!flag2)
+			if (requestContext.ValueDictionary.TryGetValue(14342, out obj))
 			{
 				Date date = (Date)obj;
-				bool flag3 = abrechnungsdatum.IsDefined();
 				DateTime result;
-				if (flag3)
+				if (abrechnungsdatum.IsDefined())
 				{
 					// When CompareDatesByMonth returns 1 for this pair, the incoming date is used;
 					// any other result falls back to the Abrechnungsdatum. The chosen value is
@@ -100,8 +96,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				string stringValue;
 				abrechnungsdatum.ConvToOFL(out stringValue, TLOutputFormat.EDevice.eEditFeld);
 				BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
-				bool flag4 = elementByType2 != null;
-				if (flag4)
+				if (elementByType2 != null)
 				{
 					// GueltigAbMonat is set on the CalendarRecord handle with full check
 					// intensity.
@@ -115,15 +110,13 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				// month replace the 14342 entry as invariant yyyy-MM text. The re-add runs only if
 				// RemoveElement reports that the old entry was removed.
 				requestContext.ValueDictionary.Add(14343, (short)date.Day, "date_of_emergence");
-				bool flag6 = requestContext.ValueDictionary.RemoveElement(14342);
-				if (flag6)
+				if (requestContext.ValueDictionary.RemoveElement(14342))
 				{
 					requestContext.ValueDictionary.Add(14342, date.ToString("yyyy-MM", CultureInfo.InvariantCulture), "date_of_emergence");
 				}
 				// On update, the Zuordnungsmonat and Tag already stored on the REST resource
 				// element are read back, and together they must rebuild exactly the incoming date.
-				bool flag7 = (requestContext.RequestMode & RequestModes.Update) != 0;
-				if (flag7)
+				if ((requestContext.RequestMode & RequestModes.Update) != 0)
 				{
 					BusinessObjectHierarchyElement restResourceElement = requestContext.BusinessObjectHierarchy.GetRestResourceElement();
 					string value;
@@ -131,14 +124,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 					string value2;
 					requestContext.CielMainService.GetAttribute(restResourceElement.PersAggHandle, "Zuordnungsmonat", out value2);
 					DateTime dateTime;
-					bool flag8 = !LugBaseBusinessSubject.ConvertLugOflStringToMonthOfEmergence(value2, out dateTime);
-					if (flag8)
+					if (!LugBaseBusinessSubject.ConvertLugOflStringToMonthOfEmergence(value2, out dateTime))
 					{
 						throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 					}
 					int num;
-					bool flag9 = !int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out num);
-					if (flag9)
+					if (!int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out num))
 					{
 						throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 					}
@@ -147,8 +138,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 					DateTime t = new DateTime(dateTime.Year, dateTime.Month, num);
 					// Any difference from the stored date is a ConceptualException, so an update
 					// cannot move the record to another date.
-					bool flag10 = (DateTime)date != t;
-					if (flag10)
+					if ((DateTime)date != t)
 					{
 						throw new ConceptualException(GeneralConstants.Messages.DateOfEmergenceChanged);
 					}
@@ -162,16 +152,14 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		/// </summary>
 		public override object OnSetProperty(RequestContext requestContext, int propertyFieldId, object value)
 		{
-			bool flag = propertyFieldId == 50201 || propertyFieldId == 50205;
-			if (flag)
+			if (propertyFieldId == 50201 || propertyFieldId == 50205)
 			{
 				BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
 				string value2;
 				// For 50201 and 50205, an IstAbgerechnet value equal to "N" (ordinal,
 				// case-sensitive) makes the method return null instead of the value.
 				requestContext.CielMainService.GetAttribute(elementByType.PersAggHandle, "IstAbgerechnet", out value2);
-				bool flag2 = string.Equals(value2, "N");
-				if (flag2)
+				if (string.Equals(value2, "N"))
 				{
 					return null;
 				}
@@ -179,21 +167,18 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			// For 13220 and 14342 the value must be a string that
 			// ConvertApiStringToMonthOfEmergence accepts. Its year and month are joined with the
 			// stored Tag, so an API month plus a Tag of 9 becomes the 9th of that month.
-			bool flag3 = propertyFieldId == 13220 || propertyFieldId == 14342;
-			if (flag3)
+			if (propertyFieldId == 13220 || propertyFieldId == 14342)
 			{
 				BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
 				string value3;
 				requestContext.CielMainService.GetAttribute(elementByType2.PersAggHandle, "Tag", out value3);
 				DateTime dateTime;
-				bool flag4 = !LugBaseBusinessSubject.ConvertApiStringToMonthOfEmergence((string)value, out dateTime);
-				if (flag4)
+				if (!LugBaseBusinessSubject.ConvertApiStringToMonthOfEmergence((string)value, out dateTime))
 				{
 					throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 				}
 				int num;
-				bool flag5 = !int.TryParse(value3, NumberStyles.Integer, CultureInfo.InvariantCulture, out num);
-				if (flag5)
+				if (!int.TryParse(value3, NumberStyles.Integer, CultureInfo.InvariantCulture, out num))
 				{
 					throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 				}

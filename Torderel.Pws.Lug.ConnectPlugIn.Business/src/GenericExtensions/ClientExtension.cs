@@ -27,8 +27,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void OnCompleteContextGraph(RequestContext requestContext, IRepository repository)
 		{
 			Client singularContent = repository.GetSingularContent<Client>();
-			bool flag = !string.IsNullOrEmpty(singularContent.Id);
-			if (flag)
+			if (!string.IsNullOrEmpty(singularContent.Id))
 			{
 				requestContext.ContextGraph.ReplaceElementByType(typeof(Client), new ContextGraphElement(typeof(Client), singularContent.Number.ToString()));
 			}
@@ -37,14 +36,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void OnDataTransferObjectCreated(RequestContext requestContext, Torderel.Connect.Contracts.ServiceBusObject dataTransferObject)
 		{
 			Client client = dataTransferObject as Client;
-			bool flag = client == null;
-			if (!flag)
+			if (client != null)
 			{
 				// A client with no matching central client is reported through HandleMessage and
 				// left out of ResultList. Objects that are not a Client are not added either.
 				CentralClient centralClient = requestContext.CentralClientList.FirstOrDefault((CentralClient c) => c.ClientNumber == client.Number);
-				bool flag2 = centralClient == null;
-				if (flag2)
+				if (centralClient == null)
 				{
 					requestContext.HandleMessage(GeneralConstants.Messages.NoCentralGuidForClient(client.Number));
 				}

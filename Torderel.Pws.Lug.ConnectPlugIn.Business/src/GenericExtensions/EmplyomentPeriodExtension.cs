@@ -22,8 +22,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void OnDataTransferObjectCreated(RequestContext requestContext, Torderel.Connect.Contracts.ServiceBusObject dataTransferObject)
 		{
 			EmploymentPeriod employmentPeriod = dataTransferObject as EmploymentPeriod;
-			bool flag = employmentPeriod == null;
-			if (!flag)
+			if (employmentPeriod != null)
 			{
 				// An Id ending in 000000004711 becomes 4711, and one whose last 12 characters are
 				// all zeros becomes empty. A null Id stays null, while a non-null Id shorter than

@@ -30,8 +30,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			// The mode is compared for equality, not as a flag, so a RequestMode that combines
 			// Create with other bits skips this step.
-			bool flag = requestContext.RequestMode != RequestModes.Create;
-			if (!flag)
+			if (requestContext.RequestMode == RequestModes.Create)
 			{
 				// The handle is reinterpreted as the Festbe_abzug wrapper, and the using disposes
 				// that wrapper after CreateHistId.

@@ -85,9 +85,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public string CreateSelectFilter(int classId, string filterId, Func<string> defaultCreateFilter)
 		{
 			PersAggExtensionBase persAggExtensionBase;
-			bool flag = this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase);
 			string result;
-			if (flag)
+			if (this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase))
 			{
 				result = persAggExtensionBase.CreateSelectFilter(this.RequestContext, filterId, defaultCreateFilter);
 			}
@@ -105,9 +104,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public string CreateSelectFilterSubPersAgg(int classId, CDLCIEL_HandleAggHandle currentHandle, Func<string> defaultCreateFilterSubPersAgg)
 		{
 			PersAggExtensionBase persAggExtensionBase;
-			bool flag = this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase);
 			string result;
-			if (flag)
+			if (this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase))
 			{
 				result = persAggExtensionBase.CreateSelectFilterSubPersAgg(this.RequestContext, currentHandle, defaultCreateFilterSubPersAgg);
 			}
@@ -125,8 +123,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void OnCompleteContextGraph(Type businessObjectType, IRepository repository)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				businessObjectExtensionBase.OnCompleteContextGraph(this.RequestContext, repository);
 			}
@@ -139,8 +136,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void BeforeCreateNewPersAggHandle(int classId, BeforeCreateNewPersAggHandleParams parameter)
 		{
 			PersAggExtensionBase persAggExtensionBase;
-			bool flag = this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase);
-			if (flag)
+			if (this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase))
 			{
 				persAggExtensionBase.BeforeCreateNewPersAggHandle(this.RequestContext, parameter);
 			}
@@ -149,8 +145,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void AfterCreateNewPersAggHandle(int classId, CDLCIEL_HandleAggHandle handle)
 		{
 			PersAggExtensionBase persAggExtensionBase;
-			bool flag = this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase);
-			if (flag)
+			if (this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase))
 			{
 				persAggExtensionBase.AfterCreateNewPersAggHandle(this.RequestContext, handle);
 			}
@@ -159,8 +154,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void OnCompleteValueDictionary(Type businessObjectType)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				businessObjectExtensionBase.OnCompleteValueDictionary(this.RequestContext);
 			}
@@ -169,8 +163,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void OnCompleteBusinessHierarchy(Type businessObjectType)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				businessObjectExtensionBase.OnCompleteBusinessHierarchy(this.RequestContext);
 			}
@@ -183,9 +176,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public object OnSetProperty(Type businessObjectType, int propertyFieldId, object value)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
 			object result;
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				result = businessObjectExtensionBase.OnSetProperty(this.RequestContext, propertyFieldId, value);
 			}
@@ -199,8 +191,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void BeforeStoreBusinessObject(Type businessObjectType)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				businessObjectExtensionBase.BeforeStoreBusinessObject(this.RequestContext);
 			}
@@ -214,8 +205,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public void OnDataTransferObjectCreated(Type businessObjectType, ServiceBusObject dataTransferObject)
 		{
 			BusinessObjectExtensionBase businessObjectExtensionBase;
-			bool flag = this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase);
-			if (flag)
+			if (this.businessObjectExtensions.TryGetValue(businessObjectType, out businessObjectExtensionBase))
 			{
 				businessObjectExtensionBase.OnDataTransferObjectCreated(this.RequestContext, dataTransferObject);
 			}
@@ -241,9 +231,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public string GetEnumLikeClientSetting(int classId, int fieldId, string propertyValue)
 		{
 			PersAggExtensionBase persAggExtensionBase;
-			bool flag = this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase);
 			string result;
-			if (flag)
+			if (this.persAggExtensions.TryGetValue(classId, out persAggExtensionBase))
 			{
 				result = persAggExtensionBase.GetEnumLikeClientSetting(this.RequestContext, fieldId, propertyValue);
 			}

@@ -27,8 +27,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			// A null or empty FilterId leaves the graph element as it is.
 			string filterId = requestContext.ContextGraph.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.HourlyWage)).FilterId;
-			bool flag = string.IsNullOrEmpty(filterId);
-			if (!flag)
+			if (!string.IsNullOrEmpty(filterId))
 			{
 				filterId = EnumConversion.ConvToPws(filterId, 8059);
 				ContextGraphElement contextGraphElement = new ContextGraphElement(this.BusinessObjectType, filterId);
@@ -40,22 +39,19 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			object value;
 			// The check runs only when the Read bit of RequestMode is set.
-			bool flag = (requestContext.RequestMode & RequestModes.Read) == 0;
-			if (!flag)
+			if ((requestContext.RequestMode & RequestModes.Read) != 0)
 			{
 				// A missing 6097 entry leaves value null, which matches only an entry whose
 				// ApiText is also null.
 				requestContext.ValueDictionary.TryGetValue(6097, out value);
 				List<ConversionElement> source;
-				bool flag2 = !EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source);
-				if (flag2)
+				if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source))
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
 				// All combined with != is true only when no entry's ApiText equals value, so a
 				// single match is enough to pass.
-				bool flag3 = source.All((ConversionElement conversionElement) => conversionElement.ApiText != (string)value);
-				if (flag3)
+				if (source.All((ConversionElement conversionElement) => conversionElement.ApiText != (string)value))
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
@@ -65,14 +61,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void OnDataTransferObjectCreated(RequestContext requestContext, Torderel.Connect.Contracts.ServiceBusObject dataTransferObject)
 		{
 			List<ConversionElement> source;
-			bool flag = !EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source);
-			if (flag)
+			if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source))
 			{
 				throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 			}
 			// Objects whose Id matches no ApiText are left out of ResultList without any message.
-			bool flag2 = source.Any((ConversionElement conversionElement) => conversionElement.ApiText == dataTransferObject.Id);
-			if (flag2)
+			if (source.Any((ConversionElement conversionElement) => conversionElement.ApiText == dataTransferObject.Id))
 			{
 				requestContext.ResultList.Add(dataTransferObject);
 			}

@@ -26,8 +26,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void BeforeCreateNewPersAggHandle(RequestContext requestContext, BeforeCreateNewPersAggHandleParams parameter)
 		{
 			BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
-			bool flag = elementByType == null;
-			if (flag)
+			if (elementByType == null)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.HierarchyElementNotFound(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client)));
 			}

@@ -24,9 +24,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			// A filterId containing a single quote is rejected because it is placed inside quotes.
 			// An id of 42 yields (MDT_Nr = '42'). Null or empty yields an empty string, and
 			// defaultCreateFilter is not called.
-			bool flag = !string.IsNullOrEmpty(filterId);
 			string result;
-			if (flag)
+			if (!string.IsNullOrEmpty(filterId))
 			{
 				if (filterId.IndexOf('\'') >= 0)
 				{

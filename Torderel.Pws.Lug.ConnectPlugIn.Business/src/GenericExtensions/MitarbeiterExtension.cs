@@ -30,9 +30,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		/// </summary>
 		public override string CreateSelectFilter(RequestContext requestContext, string filterId, System.Func<string> defaultCreateFilter)
 		{
-			bool flag = !string.IsNullOrEmpty(filterId);
 			string result;
-			if (flag)
+			if (!string.IsNullOrEmpty(filterId))
 			{
 				if (filterId.IndexOf('\'') >= 0)
 				{
@@ -60,8 +59,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 			case 5889:
 			{
-				bool flag = string.CompareOrdinal("4", propertyValue) == 0;
-				if (flag)
+				if (string.CompareOrdinal("4", propertyValue) == 0)
 				{
 					BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(10876);
@@ -71,8 +69,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			}
 			case 15334:
 			{
-				bool flag2 = string.CompareOrdinal("0", propertyValue) == 0;
-				if (flag2)
+				if (string.CompareOrdinal("0", propertyValue) == 0)
 				{
 					BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					StimMetaAttribute stimMetaAttribute2 = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
@@ -103,8 +100,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.SocialInsurance));
 				StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(5889);
 				string text2 = EnumConversion.GetHistoricEnum(requestContext, elementByType, stimMetaAttribute);
-				bool flag = string.CompareOrdinal("4", text2) != 0;
-				if (flag)
+				if (string.CompareOrdinal("4", text2) != 0)
 				{
 					result = false;
 				}
@@ -125,8 +121,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				BusinessObjectHierarchyElement elementByType3 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Activity));
 				StimMetaAttribute stimMetaAttribute2 = requestContext.StimMetaTree.FindAttributeByFieldId(15334);
 				string text3 = EnumConversion.GetHistoricEnum(requestContext, elementByType3, stimMetaAttribute2);
-				bool flag2 = string.CompareOrdinal("0", text3) != 0;
-				if (flag2)
+				if (string.CompareOrdinal("0", text3) != 0)
 				{
 					result = false;
 				}
