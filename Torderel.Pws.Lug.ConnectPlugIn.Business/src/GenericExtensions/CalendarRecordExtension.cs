@@ -41,7 +41,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			if ((requestContext.RequestMode & (RequestModes.Read | RequestModes.Delete)) == 0)
 			{
 				Type type = typeof(CalendarRecord);
-				BusinessObject singularContent = repository.GetSingularContent(type);
+				BusinessObject calendarRecord = repository.GetSingularContent(type);
 				// The personnel number is read by reflection. A missing property and a null value
 				// both end in a TechnicalException before the graph is changed.
 				PropertyInfo property = type.GetProperty("PersonnelNumber");
@@ -49,58 +49,58 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				{
 					throw new TechnicalException(GeneralConstants.Messages.MandatoryFieldIsMissing("PersonnelNumber"));
 				}
-				object obj = property.GetValue(singularContent);
-				if (obj == null)
+				object personnelNumber = property.GetValue(calendarRecord);
+				if (personnelNumber == null)
 				{
 					throw new TechnicalException(GeneralConstants.Messages.MandatoryFieldIsMissing(property.Name));
 				}
 				// The Employee element goes directly after the CalendarRecord element. If
 				// FindIndex finds none it returns -1, and the insert then lands at index 0.
-				int num = requestContext.ContextGraph.FindIndex((ContextGraphElement ge) => ge.DataType == type);
-				ContextGraphElement item = new ContextGraphElement(typeof(Employee), obj.ToString());
-				requestContext.ContextGraph.Insert(num + 1, item);
+				int calendarRecordIndex = requestContext.ContextGraph.FindIndex((ContextGraphElement ge) => ge.DataType == type);
+				ContextGraphElement employeeElement = new ContextGraphElement(typeof(Employee), personnelNumber.ToString());
+				requestContext.ContextGraph.Insert(calendarRecordIndex + 1, employeeElement);
 			}
 		}
 
 		public override void OnCompleteValueDictionary(RequestContext requestContext)
 		{
-			BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Client));
+			BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Client));
 			Abrechnungsdatum abrechnungsdatum = Abrechnungsdatum.CreateInstance();
-			if (elementByType == null)
+			if (clientElement == null)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.HierarchyElementNotFound(typeof(Client)));
 			}
 			// ErmittleAktAbrDatum fills abrechnungsdatum from the client's PersAgg handle, so it
 			// must run before IsDefined and Value are read below.
-			requestContext.CielMainService.ErmittleAktAbrDatum(elementByType.PersAggHandle, abrechnungsdatum);
-			object obj;
+			requestContext.CielMainService.ErmittleAktAbrDatum(clientElement.PersAggHandle, abrechnungsdatum);
+			object dateOfEmergenceObject;
 			// Without an entry under 14342 the method stops here, which skips GueltigAbMonat, the
 			// value split and the update check.
-			if (requestContext.ValueDictionary.TryGetValue(14342, out obj))
+			if (requestContext.ValueDictionary.TryGetValue(14342, out dateOfEmergenceObject))
 			{
-				Date date = (Date)obj;
-				DateTime result;
+				Date date = (Date)dateOfEmergenceObject;
+				DateTime validFromMonth;
 				if (abrechnungsdatum.IsDefined())
 				{
 					// When CompareDatesByMonth returns 1 for this pair, the incoming date is used;
 					// any other result falls back to the Abrechnungsdatum. The chosen value is
 					// assigned back into abrechnungsdatum so that it can be formatted as OFL
 					// edit-field text.
-					result = ((LugBaseBusinessSubject.CompareDatesByMonth(abrechnungsdatum.Value(), (DateTime)date) == 1) ? (DateTime)date : abrechnungsdatum.Value());
+					validFromMonth = ((LugBaseBusinessSubject.CompareDatesByMonth(abrechnungsdatum.Value(), (DateTime)date) == 1) ? (DateTime)date : abrechnungsdatum.Value());
 				}
 				else
 				{
 					throw new ConceptualException(GeneralConstants.Messages.UnknownExceptionCause("The client does not contain a valid accounting month."));
 				}
-				abrechnungsdatum.Assign(result);
-				string stringValue;
-				abrechnungsdatum.ConvToOFL(out stringValue, TLOutputFormat.EDevice.eEditFeld);
-				BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
-				if (elementByType2 != null)
+				abrechnungsdatum.Assign(validFromMonth);
+				string validFromMonthText;
+				abrechnungsdatum.ConvToOFL(out validFromMonthText, TLOutputFormat.EDevice.eEditFeld);
+				BusinessObjectHierarchyElement calendarRecordElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
+				if (calendarRecordElement != null)
 				{
 					// GueltigAbMonat is set on the CalendarRecord handle with full check
 					// intensity.
-					requestContext.CielMainService.SetAttribute(elementByType2.PersAggHandle, "GueltigAbMonat", stringValue, OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.eFull));
+					requestContext.CielMainService.SetAttribute(calendarRecordElement.PersAggHandle, "GueltigAbMonat", validFromMonthText, OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.eFull));
 				}
 				else
 				{
@@ -119,26 +119,26 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				if ((requestContext.RequestMode & RequestModes.Update) != 0)
 				{
 					BusinessObjectHierarchyElement restResourceElement = requestContext.BusinessObjectHierarchy.GetRestResourceElement();
-					string value;
-					requestContext.CielMainService.GetAttribute(restResourceElement.PersAggHandle, "Tag", out value);
-					string value2;
-					requestContext.CielMainService.GetAttribute(restResourceElement.PersAggHandle, "Zuordnungsmonat", out value2);
-					DateTime dateTime;
-					if (!LugBaseBusinessSubject.ConvertLugOflStringToMonthOfEmergence(value2, out dateTime))
+					string storedDay;
+					requestContext.CielMainService.GetAttribute(restResourceElement.PersAggHandle, "Tag", out storedDay);
+					string storedMonth;
+					requestContext.CielMainService.GetAttribute(restResourceElement.PersAggHandle, "Zuordnungsmonat", out storedMonth);
+					DateTime storedMonthDate;
+					if (!LugBaseBusinessSubject.ConvertLugOflStringToMonthOfEmergence(storedMonth, out storedMonthDate))
 					{
 						throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 					}
-					int num;
-					if (!int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out num))
+					int day;
+					if (!int.TryParse(storedDay, NumberStyles.Integer, CultureInfo.InvariantCulture, out day))
 					{
 						throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 					}
 					// new DateTime throws ArgumentOutOfRangeException when the stored Tag does not
 					// exist in that month, for example 31 in a 30-day month.
-					DateTime t = new DateTime(dateTime.Year, dateTime.Month, num);
+					DateTime storedDate = new DateTime(storedMonthDate.Year, storedMonthDate.Month, day);
 					// Any difference from the stored date is a ConceptualException, so an update
 					// cannot move the record to another date.
-					if ((DateTime)date != t)
+					if ((DateTime)date != storedDate)
 					{
 						throw new ConceptualException(GeneralConstants.Messages.DateOfEmergenceChanged);
 					}
@@ -154,12 +154,12 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			if (propertyFieldId == 50201 || propertyFieldId == 50205)
 			{
-				BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
-				string value2;
+				BusinessObjectHierarchyElement calendarRecordElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
+				string isSettled;
 				// For 50201 and 50205, an IstAbgerechnet value equal to "N" (ordinal,
 				// case-sensitive) makes the method return null instead of the value.
-				requestContext.CielMainService.GetAttribute(elementByType.PersAggHandle, "IstAbgerechnet", out value2);
-				if (string.Equals(value2, "N"))
+				requestContext.CielMainService.GetAttribute(calendarRecordElement.PersAggHandle, "IstAbgerechnet", out isSettled);
+				if (string.Equals(isSettled, "N"))
 				{
 					return null;
 				}
@@ -169,20 +169,20 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			// stored Tag, so an API month plus a Tag of 9 becomes the 9th of that month.
 			if (propertyFieldId == 13220 || propertyFieldId == 14342)
 			{
-				BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
-				string value3;
-				requestContext.CielMainService.GetAttribute(elementByType2.PersAggHandle, "Tag", out value3);
-				DateTime dateTime;
-				if (!LugBaseBusinessSubject.ConvertApiStringToMonthOfEmergence((string)value, out dateTime))
+				BusinessObjectHierarchyElement calendarRecordElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(CalendarRecord));
+				string storedDay;
+				requestContext.CielMainService.GetAttribute(calendarRecordElement.PersAggHandle, "Tag", out storedDay);
+				DateTime monthOfEmergence;
+				if (!LugBaseBusinessSubject.ConvertApiStringToMonthOfEmergence((string)value, out monthOfEmergence))
 				{
 					throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 				}
-				int num;
-				if (!int.TryParse(value3, NumberStyles.Integer, CultureInfo.InvariantCulture, out num))
+				int day;
+				if (!int.TryParse(storedDay, NumberStyles.Integer, CultureInfo.InvariantCulture, out day))
 				{
 					throw new TechnicalException(GeneralConstants.Messages.CannotReadExistingData("date_of_emergence"));
 				}
-				value = (Date)new DateTime(dateTime.Year, dateTime.Month, num);
+				value = (Date)new DateTime(monthOfEmergence.Year, monthOfEmergence.Month, day);
 			}
 			return value;
 		}

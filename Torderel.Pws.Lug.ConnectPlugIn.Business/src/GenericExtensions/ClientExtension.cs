@@ -26,10 +26,10 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
 		public override void OnCompleteContextGraph(RequestContext requestContext, IRepository repository)
 		{
-			Client singularContent = repository.GetSingularContent<Client>();
-			if (!string.IsNullOrEmpty(singularContent.Id))
+			Client client = repository.GetSingularContent<Client>();
+			if (!string.IsNullOrEmpty(client.Id))
 			{
-				requestContext.ContextGraph.ReplaceElementByType(typeof(Client), new ContextGraphElement(typeof(Client), singularContent.Number.ToString()));
+				requestContext.ContextGraph.ReplaceElementByType(typeof(Client), new ContextGraphElement(typeof(Client), client.Number.ToString()));
 			}
 		}
 

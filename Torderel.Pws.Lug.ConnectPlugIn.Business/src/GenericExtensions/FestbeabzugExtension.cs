@@ -34,9 +34,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 				// The handle is reinterpreted as the Festbe_abzug wrapper, and the using disposes
 				// that wrapper after CreateHistId.
-				using (CIEL_HandleAggHandle_Festbe_abzug ciel_HandleAggHandle_Festbe_abzug = CIEL_HandleAggHandle_Festbe_abzug.ReinterpretCast(handle))
+				using (CIEL_HandleAggHandle_Festbe_abzug festbeAbzugHandle = CIEL_HandleAggHandle_Festbe_abzug.ReinterpretCast(handle))
 				{
-					ciel_HandleAggHandle_Festbe_abzug.CreateHistId();
+					festbeAbzugHandle.CreateHistId();
 				}
 			}
 		}

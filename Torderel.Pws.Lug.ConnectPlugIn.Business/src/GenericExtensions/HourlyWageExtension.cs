@@ -44,14 +44,14 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				// A missing 6097 entry leaves value null, which matches only an entry whose
 				// ApiText is also null.
 				requestContext.ValueDictionary.TryGetValue(6097, out value);
-				List<ConversionElement> source;
-				if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source))
+				List<ConversionElement> conversionElements;
+				if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out conversionElements))
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
 				// All combined with != is true only when no entry's ApiText equals value, so a
 				// single match is enough to pass.
-				if (source.All((ConversionElement conversionElement) => conversionElement.ApiText != (string)value))
+				if (conversionElements.All((ConversionElement conversionElement) => conversionElement.ApiText != (string)value))
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
@@ -60,13 +60,13 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
 		public override void OnDataTransferObjectCreated(RequestContext requestContext, Torderel.Connect.Contracts.ServiceBusObject dataTransferObject)
 		{
-			List<ConversionElement> source;
-			if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out source))
+			List<ConversionElement> conversionElements;
+			if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out conversionElements))
 			{
 				throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 			}
 			// Objects whose Id matches no ApiText are left out of ResultList without any message.
-			if (source.Any((ConversionElement conversionElement) => conversionElement.ApiText == dataTransferObject.Id))
+			if (conversionElements.Any((ConversionElement conversionElement) => conversionElement.ApiText == dataTransferObject.Id))
 			{
 				requestContext.ResultList.Add(dataTransferObject);
 			}

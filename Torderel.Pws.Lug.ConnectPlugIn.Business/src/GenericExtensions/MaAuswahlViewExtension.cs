@@ -25,8 +25,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
 		public override void BeforeCreateNewPersAggHandle(RequestContext requestContext, BeforeCreateNewPersAggHandleParams parameter)
 		{
-			BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
-			if (elementByType == null)
+			BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
+			if (clientElement == null)
 			{
 				throw new TechnicalException(GeneralConstants.Messages.HierarchyElementNotFound(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client)));
 			}
@@ -34,30 +34,30 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			// Datum yields it in Datum's OFL format, which is the text compared with Austritt.
 			using (Abrechnungsdatum abrechnungsdatum = Abrechnungsdatum.CreateInstance())
 			{
-				requestContext.CielMainService.ErmittleAktAbrDatum(elementByType.PersAggHandle, abrechnungsdatum);
-				string stringValue;
-				abrechnungsdatum.ConvToOFL(out stringValue, TLOutputFormat.EDevice.eEditFeld);
-				string stringValue2;
+				requestContext.CielMainService.ErmittleAktAbrDatum(clientElement.PersAggHandle, abrechnungsdatum);
+				string accountingMonthText;
+				abrechnungsdatum.ConvToOFL(out accountingMonthText, TLOutputFormat.EDevice.eEditFeld);
+				string accountingMonthDateText;
 				using (Torderel.Pws.Lug.Wrap.DT.Datum datum = Datum.CreateInstance())
 				{
 					datum.Assign(abrechnungsdatum.Value());
-					datum.ConvToOFL(out stringValue2, TLOutputFormat.EDevice.eEditFeld);
+					datum.ConvToOFL(out accountingMonthDateText, TLOutputFormat.EDevice.eEditFeld);
 				}
 				// The quoted values come from the wrappers' own formatting, not from the request,
 				// and are inserted as they are.
 				StringBuilder stringBuilder = new StringBuilder();
 				stringBuilder.Append("Austritt = '' ");
 				stringBuilder.Append("oder Letzter_abzur_Monat >= '");
-				stringBuilder.Append(stringValue);
+				stringBuilder.Append(accountingMonthText);
 				stringBuilder.Append("' oder Austritt >= '");
-				stringBuilder.Append(stringValue2);
+				stringBuilder.Append(accountingMonthDateText);
 				stringBuilder.Append("'");
-				using (CDLCIEL_StrResultsetFilter cdlciel_StrResultsetFilter = CDLCIEL_StrResultsetFilter.CreateInstance(stringBuilder.ToString()))
+				using (CDLCIEL_StrResultsetFilter conditionFilter = CDLCIEL_StrResultsetFilter.CreateInstance(stringBuilder.ToString()))
 				{
 					// GetFilterString combines the existing PersAggFilter with the new condition.
 					// The resulting filter object is stored in parameter and is not disposed here,
 					// while the temporary filter is disposed by the using.
-					string filterString = CDLCIEL_ResultsetFilter.GetFilterString(null, parameter.PersAggFilter, cdlciel_StrResultsetFilter);
+					string filterString = CDLCIEL_ResultsetFilter.GetFilterString(null, parameter.PersAggFilter, conditionFilter);
 					parameter.PersAggFilter = CDLCIEL_StrResultsetFilter.CreateInstance(filterString);
 				}
 			}

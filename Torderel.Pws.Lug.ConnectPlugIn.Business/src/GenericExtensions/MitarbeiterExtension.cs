@@ -61,9 +61,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 				if (string.CompareOrdinal("4", propertyValue) == 0)
 				{
-					BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
+					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(10876);
-					return EnumConversion.GetHistoricEnum(requestContext, elementByType, stimMetaAttribute);
+					return EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
 				}
 				break;
 			}
@@ -71,9 +71,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 				if (string.CompareOrdinal("0", propertyValue) == 0)
 				{
-					BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
-					StimMetaAttribute stimMetaAttribute2 = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
-					return EnumConversion.GetHistoricEnum(requestContext, elementByType2, stimMetaAttribute2);
+					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
+					StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
+					return EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
 				}
 				break;
 			}
@@ -89,7 +89,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			// A non-string propertyValue gives null text, which CompareOrdinal matches only
 			// against a null converted value.
-			string text = propertyValue as string;
+			string apiValue = propertyValue as string;
 			bool result;
 			switch (fieldId)
 			{
@@ -97,20 +97,20 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 				// For 5889, the deferring value "4" is read from the SocialInsurance element. The
 				// client's 10876 value is then converted with table 8018 before the comparison.
-				BusinessObjectHierarchyElement elementByType = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.SocialInsurance));
+				BusinessObjectHierarchyElement socialInsuranceElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.SocialInsurance));
 				StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(5889);
-				string text2 = EnumConversion.GetHistoricEnum(requestContext, elementByType, stimMetaAttribute);
-				if (string.CompareOrdinal("4", text2) != 0)
+				string enumText = EnumConversion.GetHistoricEnum(requestContext, socialInsuranceElement, stimMetaAttribute);
+				if (string.CompareOrdinal("4", enumText) != 0)
 				{
 					result = false;
 				}
 				else
 				{
-					BusinessObjectHierarchyElement elementByType2 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
+					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(10876);
-					text2 = EnumConversion.GetHistoricEnum(requestContext, elementByType2, stimMetaAttribute);
-					text2 = EnumConversion.ConvToApi(text2, 8018);
-					result = (string.CompareOrdinal(text, text2) == 0);
+					enumText = EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
+					enumText = EnumConversion.ConvToApi(enumText, 8018);
+					result = (string.CompareOrdinal(apiValue, enumText) == 0);
 				}
 				break;
 			}
@@ -118,20 +118,20 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			{
 				// For 15334 the same test uses the Activity element, the value "0", the client's
 				// attribute 15836 and table 8306.
-				BusinessObjectHierarchyElement elementByType3 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Activity));
-				StimMetaAttribute stimMetaAttribute2 = requestContext.StimMetaTree.FindAttributeByFieldId(15334);
-				string text3 = EnumConversion.GetHistoricEnum(requestContext, elementByType3, stimMetaAttribute2);
-				if (string.CompareOrdinal("0", text3) != 0)
+				BusinessObjectHierarchyElement activityElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Activity));
+				StimMetaAttribute stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(15334);
+				string enumText = EnumConversion.GetHistoricEnum(requestContext, activityElement, stimMetaAttribute);
+				if (string.CompareOrdinal("0", enumText) != 0)
 				{
 					result = false;
 				}
 				else
 				{
-					BusinessObjectHierarchyElement elementByType4 = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
-					stimMetaAttribute2 = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
-					text3 = EnumConversion.GetHistoricEnum(requestContext, elementByType4, stimMetaAttribute2);
-					text3 = EnumConversion.ConvToApi(text3, 8306);
-					result = (string.CompareOrdinal(text, text3) == 0);
+					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
+					stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
+					enumText = EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
+					enumText = EnumConversion.ConvToApi(enumText, 8306);
+					result = (string.CompareOrdinal(apiValue, enumText) == 0);
 				}
 				break;
 			}
