@@ -20,7 +20,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     /// </remarks>
     internal sealed class AusbildungsverhaeltnisseExtension : PersAggExtensionBase
     {
-        public override int ClassId => 921;
+        public override int ClassId => GeneralConstants.LugClassIds.Ausbildungsverhaeltnisse;
 
 
         /// <summary>

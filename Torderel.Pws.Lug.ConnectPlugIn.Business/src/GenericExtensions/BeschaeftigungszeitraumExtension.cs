@@ -20,7 +20,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     /// </remarks>
     internal sealed class BeschaeftigungszeitraumExtension : PersAggExtensionBase
     {
-        public override int ClassId => 514;
+        public override int ClassId => GeneralConstants.LugClassIds.Beschaeftigungszeitraum;
 
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     /// </remarks>
     internal sealed class BewegungsdatenzeileExtension : PersAggExtensionBase
     {
-        public override int ClassId => 680;
+        public override int ClassId => GeneralConstants.LugClassIds.Bewegungsdatenzeile;
 
 
         // ReSharper disable once RedundantNameQualifier

@@ -25,7 +25,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
     /// </remarks>
     internal sealed class BlKalenderbuchungExtension : PersAggExtensionBase
     {
-        public override int ClassId => 594;
+        public override int ClassId => GeneralConstants.LugClassIds.BlKalenderbuchung;
 
 
         // ReSharper disable once RedundantNameQualifier

@@ -22,7 +22,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			get
 			{
-				return 660;
+				return GeneralConstants.LugClassIds.Festbe_abzug;
 			}
 		}
 

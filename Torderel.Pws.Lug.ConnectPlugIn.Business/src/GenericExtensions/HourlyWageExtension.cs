@@ -29,7 +29,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 			string filterId = requestContext.ContextGraph.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.HourlyWage)).FilterId;
 			if (!string.IsNullOrEmpty(filterId))
 			{
-				filterId = EnumConversion.ConvToPws(filterId, 8059);
+				filterId = EnumConversion.ConvToPws(filterId, GeneralConstants.LugDataTypeIds.Faktorschluessel);
 				ContextGraphElement contextGraphElement = new ContextGraphElement(this.BusinessObjectType, filterId);
 				requestContext.ContextGraph.ReplaceElementByType(this.BusinessObjectType, contextGraphElement);
 			}
@@ -45,7 +45,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				// ApiText is also null.
 				requestContext.ValueDictionary.TryGetValue(6097, out value);
 				List<ConversionElement> conversionElements;
-				if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out conversionElements))
+				if (!EnumConversion.ConversionPwsToApi.TryGetValue(GeneralConstants.LugDataTypeIds.Faktorschluessel, out conversionElements))
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
@@ -61,7 +61,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		public override void OnDataTransferObjectCreated(RequestContext requestContext, Torderel.Connect.Contracts.ServiceBusObject dataTransferObject)
 		{
 			List<ConversionElement> conversionElements;
-			if (!EnumConversion.ConversionPwsToApi.TryGetValue(8059, out conversionElements))
+			if (!EnumConversion.ConversionPwsToApi.TryGetValue(GeneralConstants.LugDataTypeIds.Faktorschluessel, out conversionElements))
 			{
 				throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 			}

@@ -19,7 +19,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			get
 			{
-				return 3000;
+				return GeneralConstants.LugClassIds.MaAuswahlView;
 			}
 		}
 

@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			get
 			{
-				return 714;
+				return GeneralConstants.LugClassIds.Mandant;
 			}
 		}
 

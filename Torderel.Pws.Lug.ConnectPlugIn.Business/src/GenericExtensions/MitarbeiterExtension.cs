@@ -19,7 +19,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 		{
 			get
 			{
-				return 550;
+				return GeneralConstants.LugClassIds.Mitarbeiter;
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(10876);
 					enumText = EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
-					enumText = EnumConversion.ConvToApi(enumText, 8018);
+					enumText = EnumConversion.ConvToApi(enumText, GeneralConstants.LugDataTypeIds.Umlageschluessel);
 					result = (string.CompareOrdinal(apiValue, enumText) == 0);
 				}
 				break;
@@ -130,7 +130,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 					BusinessObjectHierarchyElement clientElement = requestContext.BusinessObjectHierarchy.GetElementByType(typeof(Torderel.Pws.Lug.ConnectPlugIn.Contracts.Business.Client));
 					stimMetaAttribute = requestContext.StimMetaTree.FindAttributeByFieldId(15836);
 					enumText = EnumConversion.GetHistoricEnum(requestContext, clientElement, stimMetaAttribute);
-					enumText = EnumConversion.ConvToApi(enumText, 8306);
+					enumText = EnumConversion.ConvToApi(enumText, GeneralConstants.LugDataTypeIds.Arbeitnehmerueberlassung_MA);
 					result = (string.CompareOrdinal(apiValue, enumText) == 0);
 				}
 				break;
