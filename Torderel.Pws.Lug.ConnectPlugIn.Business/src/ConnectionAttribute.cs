@@ -114,7 +114,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             // at -1, the error lists the names of all sub-attribute fields taken from FieldIds.
             if (cielMainService.SetConnection(persAggHandle, connectionUpdateInfo, OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.E_CHECK_INHOUSE)) != CIELDefines.WRAP_CIEL_OK)
             {
-                if (this.FieldId != -1)
+                if (this.FieldId != UndefinedFieldId)
                 {
                     throw new TechnicalException(GeneralConstants.Messages.OneOfFieldsCouldNotBeSet(this.attributeList.Select(a => valueDictionary.GetFieldName(a.FieldId))));
                 }
@@ -297,7 +297,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
         /// <value>
         /// The field identifier.
         /// </value>
-        public override int FieldId => -1;
+        public override int FieldId => UndefinedFieldId;
 
         /// <summary>
         /// Gets the field ids.

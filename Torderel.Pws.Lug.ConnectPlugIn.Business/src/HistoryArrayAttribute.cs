@@ -41,7 +41,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 
 						// Non-editable sub-attributes and those with field id -1 get no child, so
 						// Set never writes them and the validation checks ignore them.
-						if (!tmpStimMetaAttribute.IsEditable || tmpStimMetaAttribute.FieldId == -1)
+						if (!tmpStimMetaAttribute.IsEditable || tmpStimMetaAttribute.FieldId == UndefinedFieldId)
 						{
 							continue;
 						}
@@ -164,7 +164,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 			{
 				// With its own field id, the error names each child's single field id; otherwise
 				// it names all field ids flattened from the children.
-				if (this.FieldId != -1)
+				if (this.FieldId != UndefinedFieldId)
 				{
 					throw new Contracts.Exceptions.TechnicalException(Contracts.GeneralConstants.Messages.OneOfFieldsCouldNotBeSet(this.attributeList.Select(a => valueDictionary.GetFieldName(a.FieldId))));
 				}
