@@ -14,8 +14,6 @@ using Torderel.Pws.Lug.Wrap.CIEL;
 using Torderel.Pws.Lug.Wrap.MOFL;
 using Torderel.Pws.Lug.Wrap.OM;
 
-using ProcessingNavigationPaneStimMetaAttribute = Torderel.Pws.Lug.Wrap.MOFL.StimMetaAttribute;
-
 namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 {
 	internal sealed class HistoryArrayAttribute : WriteableAttribute
@@ -26,18 +24,18 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 		/// </summary>
 		private readonly Torderel.Connect.Contracts.Date referenceDate;
 
-		public HistoryArrayAttribute(ProcessingNavigationPaneStimMetaAttribute stimMetaAttribute, Torderel.Connect.Contracts.Date referenceDate)
+		public HistoryArrayAttribute(StimMetaAttribute stimMetaAttribute, Torderel.Connect.Contracts.Date referenceDate)
 		{
 			this.StimMetaAttribute = stimMetaAttribute;
 			this.referenceDate = referenceDate;
 
 			this.attributeList = new List<WriteableAttribute>();
 
-			foreach (ProcessingNavigationPaneStimMetaAttribute tmpStimMetaAttribute in this.StimMetaAttribute.SubAttributeArray)
+			foreach (StimMetaAttribute tmpStimMetaAttribute in this.StimMetaAttribute.SubAttributeArray)
 			{
 				switch (tmpStimMetaAttribute.AttributeType)
 				{
-					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.eNormal:
+					case StimMetaAttribute.EAttributeType.eNormal:
 
 						// Non-editable sub-attributes and those with field id -1 get no child, so
 						// Set never writes them and the validation checks ignore them.
@@ -49,7 +47,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						this.attributeList.Add(new StandardAttribute(tmpStimMetaAttribute));
 						break;
 
-					case ProcessingNavigationPaneStimMetaAttribute.EAttributeType.eConnection:
+					case StimMetaAttribute.EAttributeType.eConnection:
 						this.attributeList.Add(new ConnectionAttribute(StimMetaConnectionAttribute.CreateInstance(tmpStimMetaAttribute.GetWrappedNativeInstance())));
 						break;
 
