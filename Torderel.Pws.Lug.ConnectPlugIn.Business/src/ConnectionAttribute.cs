@@ -142,28 +142,28 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
             {
                 // If the connection has a parent class (e.g. OrdVergKlasse in CatOrderClass)
                 // an extra attribute containing the attriplex of the parent class has to be updated
-                string parentAttriplex = string.Empty;
+                string ownerId = string.Empty;
                 // Takes the first hierarchy element whose persistent aggregate name equals
                 // ParentClass and reads its SetAttriplex attribute as the parent attriplex.
                 foreach (BusinessObjectHierarchyElement businessObjectHierarchyElement in businessObjectHierarchy)
                 {
                     if (businessObjectHierarchyElement.MetaPersAgg.Name == this.stimMetaConnectionAttribute.ParentClass)
                     {
-                        cielMainService.GetAttribute(businessObjectHierarchyElement.PersAggHandle, this.stimMetaConnectionAttribute.SetAttriplex, out parentAttriplex);
+                        cielMainService.GetAttribute(businessObjectHierarchyElement.PersAggHandle, this.stimMetaConnectionAttribute.SetAttriplex, out ownerId);
                         break;
                     }
                 }
 
                 // Covers both cases: no matching element was found, or the attribute read back
                 // empty.
-                if (string.IsNullOrEmpty(parentAttriplex))
+                if (string.IsNullOrEmpty(ownerId))
                 {
                     throw new TechnicalException(GeneralConstants.Messages.OwnerIdNotSetForConnection(this.ClassId, this.Attriplex));
                 }
 
                 // ownerId gets the parent attriplex only if some sub-attribute has a non-null
                 // value in the dictionary; otherwise ownerId is written as an empty string.
-                connectionUpdateInfo.AddUpdateInfo(this.attributeList.Any(x => valueDictionary[x.FieldId] != null) ? CDLCIEL_UpdateInfo.CreateInstance("ownerId", parentAttriplex) : CDLCIEL_UpdateInfo.CreateInstance("ownerId", string.Empty));
+                connectionUpdateInfo.AddUpdateInfo(this.attributeList.Any(x => valueDictionary[x.FieldId] != null) ? CDLCIEL_UpdateInfo.CreateInstance("ownerId", ownerId) : CDLCIEL_UpdateInfo.CreateInstance("ownerId", string.Empty));
             }
 
             foreach (WriteableAttribute attribute in this.attributeList)

@@ -31,24 +31,24 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 
 			this.attributeList = new List<WriteableAttribute>();
 
-			foreach (StimMetaAttribute tmpStimMetaAttribute in this.StimMetaAttribute.SubAttributeArray)
+			foreach (StimMetaAttribute subAttribute in this.StimMetaAttribute.SubAttributeArray)
 			{
-				switch (tmpStimMetaAttribute.AttributeType)
+				switch (subAttribute.AttributeType)
 				{
 					case StimMetaAttribute.EAttributeType.eNormal:
 
 						// Non-editable sub-attributes and those with field id -1 get no child, so
 						// Set never writes them and the validation checks ignore them.
-						if (!tmpStimMetaAttribute.IsEditable || tmpStimMetaAttribute.FieldId == UndefinedFieldId)
+						if (!subAttribute.IsEditable || subAttribute.FieldId == UndefinedFieldId)
 						{
 							continue;
 						}
 
-						this.attributeList.Add(new StandardAttribute(tmpStimMetaAttribute));
+						this.attributeList.Add(new StandardAttribute(subAttribute));
 						break;
 
 					case StimMetaAttribute.EAttributeType.eConnection:
-						this.attributeList.Add(new ConnectionAttribute(StimMetaConnectionAttribute.CreateInstance(tmpStimMetaAttribute.GetWrappedNativeInstance())));
+						this.attributeList.Add(new ConnectionAttribute(StimMetaConnectionAttribute.CreateInstance(subAttribute.GetWrappedNativeInstance())));
 						break;
 
 					default:
@@ -132,10 +132,10 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						// Fields absent from the request are read back for the same month, so the
 						// array write carries their current values; if the read does not return
 						// OK, the field is left out of the update.
-						using (var StimMetaTemp = CDLCIEL_AttributeInfo.CreateInstance(attribute.Attriplex))
+						using (var specificAttribute = CDLCIEL_AttributeInfo.CreateInstance(attribute.Attriplex))
 						{
 							string persAggString;
-							if (cielMainService.GetHistAttribute(persAggHandle, attriplexOfHistoricHandle, date, StimMetaTemp, out persAggString) == CIELDefines.WRAP_CIEL_OK)
+							if (cielMainService.GetHistAttribute(persAggHandle, attriplexOfHistoricHandle, date, specificAttribute, out persAggString) == CIELDefines.WRAP_CIEL_OK)
 							{
 								attributeInfo = CDLCIEL_UpdateInfo.CreateInstance(attribute.Attriplex, persAggString);
 							}
@@ -150,15 +150,15 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 			}
 
 			// All collected entries go to the backend in one call, with no-check intensity.
-			int RetVal = cielMainService.SetHistArray(persAggHandle, attriplexOfHistoricHandle, date, attributeInfoList, OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.NO_CHECK_INTENSITY));
+			int returnValue = cielMainService.SetHistArray(persAggHandle, attriplexOfHistoricHandle, date, attributeInfoList, OMCheckIntensity.CreateInstance(OMCheckIntensity.ECheckIntensity.NO_CHECK_INTENSITY));
 
 			// A no-change result counts as success.
-			if (RetVal == CIELDefines.WRAP_CIEL_HIST_NO_CHANGE)
+			if (returnValue == CIELDefines.WRAP_CIEL_HIST_NO_CHANGE)
 			{
 				return;
 			}
 
-			if (RetVal != CIELDefines.WRAP_CIEL_OK)
+			if (returnValue != CIELDefines.WRAP_CIEL_OK)
 			{
 				// With its own field id, the error names each child's single field id; otherwise
 				// it names all field ids flattened from the children.

@@ -275,8 +275,8 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 						assemblyResolveHandler = (sender, args) =>
 						{
 							var applicationDirectoryPath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-							var resolver = args.Name.Split(',')[0];
-							var dll = System.IO.Path.Combine(applicationDirectoryPath, resolver + ".dll");
+							var assemblyName = args.Name.Split(',')[0];
+							var dll = System.IO.Path.Combine(applicationDirectoryPath, assemblyName + ".dll");
 
 							if (!File.Exists(dll))
 							{
@@ -382,11 +382,11 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
 
 		public static string ComposeMessageTextsFromMessageList()
 		{
-			string messageList;
+			string messageText;
 			// Returns an empty string when the combined text cannot be composed.
-			if (MELIMessageList.GetMsgList().GetMultiMessageText(out messageList))
+			if (MELIMessageList.GetMsgList().GetMultiMessageText(out messageText))
 			{
-				return messageList;
+				return messageText;
 			}
 
 			return string.Empty;

@@ -26,9 +26,9 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
         {
             var operation = Repository.GetSingularContent<TorderelConnectOperation>();
             var requestMode = GetRequestMode(Repository.GetSingularContent<Torderel.Connect.Contracts.Parameters.Parameter>().RequestMode);
-            var agingDate = GetDateFromCustomParameter();
+            var referenceDate = GetDateFromCustomParameter();
 
-            requestContext = new RequestContext(StimMetadata, requestMode, agingDate, CentralClientsList, HandleMessage);
+            requestContext = new RequestContext(StimMetadata, requestMode, referenceDate, CentralClientsList, HandleMessage);
             requestContext.ContextGraph.FillContextGraph(operation.Context);
 
             // The graph is copied before iterating because hooks insert, remove and replace

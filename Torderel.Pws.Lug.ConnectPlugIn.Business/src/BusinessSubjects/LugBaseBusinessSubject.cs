@@ -332,7 +332,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
                         // check for client mode
                         if (isMultiClientEnabled)
                         {
-                            string clientNumber;
+                            string errorText;
 
                             foreach (var path in paths.DataPaths)
                             {
@@ -342,7 +342,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
 
                                 // A path that cannot be opened is reported as a success-level
                                 // message, and the loop continues with the next path.
-                                if (LugEnvironment.TryOpenDataPath(currentDataPath, out clientNumber))
+                                if (LugEnvironment.TryOpenDataPath(currentDataPath, out errorText))
                                 {
                                     // The protocol handler and the inner lifetime manager are
                                     // scoped to one DoExecute call, so each path gets its own pair
@@ -454,22 +454,22 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
         {
             // The concrete transfer type comes from the request's REST resource element. Without a
             // type there is nothing to build, and null is returned.
-            var visitorType = requestContext.BusinessObjectHierarchy.GetRestResourceElement().DataType;
-            if (visitorType == null)
+            var transferType = requestContext.BusinessObjectHierarchy.GetRestResourceElement().DataType;
+            if (transferType == null)
             {
                 return null;
             }
 
             // Needs a parameterless constructor. A type that is not a ServiceBusObject yields null
             // from the cast and leads to a TechnicalException.
-            var serviceBusObject = Activator.CreateInstance(visitorType) as ServiceBusObject;
+            var serviceBusObject = Activator.CreateInstance(transferType) as ServiceBusObject;
             if (serviceBusObject == null)
             {
                 throw new TechnicalException(GeneralConstants.Messages.InvalidTypeFromTorderelConnect);
             }
 
             // A field-info attribute on the type itself selects the field that supplies the Id.
-            LugFieldInfoAttribute lugFieldInfoAttribute = LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(visitorType);
+            LugFieldInfoAttribute lugFieldInfoAttribute = LugEnvironment.LugFieldInfoProvider.GetLugFieldInfoAttribute(transferType);
 
             if (lugFieldInfoAttribute != null)
             {
@@ -497,7 +497,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.BusinessSubjects
 
             // Every public property is offered to SetValueForProperty, which skips those without a
             // field-info attribute.
-            foreach (var prop in visitorType.GetProperties())
+            foreach (var prop in transferType.GetProperties())
             {
                 SetValueForProperty(prop, requestContext, serviceBusObject);
             }

@@ -40,22 +40,22 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 
             // The comparisons are ordinal and case-sensitive, so a different casing is rejected. A
             // null value matches neither string and reaches the EnumNotFound exception.
-            var tmpString = (string)apiSocialInsuranceTreatment;
-            if (string.CompareOrdinal(tmpString, "anwendung_der_sv_bestimmungen_ost") == 0)
+            var treatmentText = (string)apiSocialInsuranceTreatment;
+            if (string.CompareOrdinal(treatmentText, "anwendung_der_sv_bestimmungen_ost") == 0)
             {
                 // The string entry is removed first, so field 5928 ends up holding only the
                 // boolean under the name LegalTreatment.
                 requestContext.ValueDictionary.RemoveElement(5928);
                 requestContext.ValueDictionary.Add(5928, true, "LegalTreatment");
             }
-            else if (string.CompareOrdinal(tmpString, "anwendung_der_sv_bestimmungen_west") == 0)
+            else if (string.CompareOrdinal(treatmentText, "anwendung_der_sv_bestimmungen_west") == 0)
             {
                 requestContext.ValueDictionary.RemoveElement(5928);
                 requestContext.ValueDictionary.Add(5928, false, "LegalTreatment");
             }
             else
             {
-                throw new ConceptualException(GeneralConstants.Messages.EnumNotFound(tmpString));
+                throw new ConceptualException(GeneralConstants.Messages.EnumNotFound(treatmentText));
             }
         }
 
@@ -63,13 +63,13 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
         {
             // The rest resource element is fetched for every field id, though only field 5928 uses
             // it.
-            var role = requestContext.BusinessObjectHierarchy.GetRestResourceElement();
+            var restResourceElement = requestContext.BusinessObjectHierarchy.GetRestResourceElement();
 
             if (propertyFieldId == 5928)
             {
                 // The historic attribute is read for the month and year of ReferenceDate; a
                 // ReferenceDate in March, for example, passes month 3 together with its year.
-                var result = requestContext.CielMainService.GetHistAttribute(role.PersAggHandle,
+                var result = requestContext.CielMainService.GetHistAttribute(restResourceElement.PersAggHandle,
                                                                              CDLCIEL_AttributeInfo.CreateInstance("Hist_Array_Kennz_NBL von MA_SV von MA_Statistik"),
                                                                              Abrechnungsdatum.CreateInstance(
                                                                                  (ushort) requestContext.ReferenceDate.Month, (ushort)requestContext.ReferenceDate.Year),
