@@ -27,10 +27,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				// An Id ending in 000000004711 becomes 4711, and one whose last 12 characters are
 				// all zeros becomes empty. A null Id stays null, while a non-null Id shorter than
 				// 12 characters makes Substring throw ArgumentOutOfRangeException.
-				employmentPeriod.Id = employmentPeriod.Id?.Substring(employmentPeriod.Id.Length - 12, 12).TrimStart(new char[]
-				{
-					'0'
-				});
+				employmentPeriod.Id = employmentPeriod.Id?.Substring(employmentPeriod.Id.Length - 12, 12).TrimStart('0');
 				requestContext.ResultList.Add(dataTransferObject);
 			}
 		}

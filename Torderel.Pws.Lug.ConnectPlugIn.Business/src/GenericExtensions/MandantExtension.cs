@@ -31,10 +31,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
-				result = string.Format(CultureInfo.InvariantCulture, "(MDT_Nr = '{0}')", new object[]
-				{
-					filterId
-				});
+				result = string.Format(CultureInfo.InvariantCulture, "(MDT_Nr = '{0}')", filterId);
 			}
 			else
 			{

@@ -37,10 +37,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business.GenericExtensions
 				{
 					throw new ConceptualException(GeneralConstants.Messages.IdNotValid);
 				}
-				result = string.Format(CultureInfo.InvariantCulture, "(Mitarbeiternummer = '{0}')", new object[]
-				{
-					filterId
-				});
+				result = string.Format(CultureInfo.InvariantCulture, "(Mitarbeiternummer = '{0}')", filterId);
 			}
 			else
 			{
