@@ -184,7 +184,7 @@ namespace Torderel.Pws.Lug.ConnectPlugIn.Business
                 assigned = shortValue.IsCorrect(shortResult);
                 if (assigned)
                 {
-                    shortValue.Assign((short)value);
+                    shortValue.Assign(shortResult);
                 }
             }
             else if (global::Torderel.Pws.Lug.Wrap.DT.Wahrheit.IsOfType(result))
