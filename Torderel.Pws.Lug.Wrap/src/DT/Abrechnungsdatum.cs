@@ -15,7 +15,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
 
     public static implicit operator Torderel.Pws.Lug.Wrap.DT.Datum(Abrechnungsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.DT.Datum) null : inst.@base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base;
     }
 
     /// <summary>
@@ -23,17 +23,17 @@ namespace Torderel.Pws.Lug.Wrap.DT
     /// </summary>
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.DTDate(Abrechnungsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.DTDate) null : (Torderel.Pws.Lug.Wrap.OM.DTDate) inst.@base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMDataType(Abrechnungsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMDataType) null : (Torderel.Pws.Lug.Wrap.OM.OMDataType) inst.@base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMObject(Abrechnungsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMObject) null : (Torderel.Pws.Lug.Wrap.OM.OMObject) inst.@base.Base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base.Base.Base;
     }
 
     public Torderel.Pws.Lug.Wrap.DT.Datum Base

@@ -15,17 +15,17 @@ namespace Torderel.Pws.Lug.Wrap.DT
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.DTLong(Beraternummer inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.DTLong) null : inst.@base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMDataType(Beraternummer inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMDataType) null : (Torderel.Pws.Lug.Wrap.OM.OMDataType) inst.@base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMObject(Beraternummer inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMObject) null : (Torderel.Pws.Lug.Wrap.OM.OMObject) inst.@base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base.Base;
     }
 
     public Torderel.Pws.Lug.Wrap.OM.DTLong Base

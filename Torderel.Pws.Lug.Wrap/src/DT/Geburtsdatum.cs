@@ -15,22 +15,22 @@ namespace Torderel.Pws.Lug.Wrap.DT
 
     public static implicit operator Torderel.Pws.Lug.Wrap.DT.Datum(Geburtsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.DT.Datum) null : inst.@base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.DTDate(Geburtsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.DTDate) null : (Torderel.Pws.Lug.Wrap.OM.DTDate) inst.@base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMDataType(Geburtsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMDataType) null : (Torderel.Pws.Lug.Wrap.OM.OMDataType) inst.@base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMObject(Geburtsdatum inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMObject) null : (Torderel.Pws.Lug.Wrap.OM.OMObject) inst.@base.Base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base.Base.Base.Base;
     }
 
     public Torderel.Pws.Lug.Wrap.DT.Datum Base

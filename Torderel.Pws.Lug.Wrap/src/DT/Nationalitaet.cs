@@ -23,17 +23,17 @@ namespace Torderel.Pws.Lug.Wrap.DT
     /// </summary>
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMPersAgg(Nationalitaet inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMPersAgg) null : inst.@base;
+      return object.ReferenceEquals(null, inst) ? null : inst.@base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMOwner(Nationalitaet inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMOwner) null : (Torderel.Pws.Lug.Wrap.OM.OMOwner) inst.@base.Base;
+      return object.ReferenceEquals(null, inst) ? null : (Torderel.Pws.Lug.Wrap.OM.OMOwner) inst.@base.Base;
     }
 
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMAddressable(Nationalitaet inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMAddressable) null : (Torderel.Pws.Lug.Wrap.OM.OMAddressable) inst.@base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : (Torderel.Pws.Lug.Wrap.OM.OMAddressable) inst.@base.Base.Base;
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
     /// </summary>
     public static implicit operator Torderel.Pws.Lug.Wrap.OM.OMObject(Nationalitaet inst)
     {
-      return object.ReferenceEquals(null, (object) inst) ? (Torderel.Pws.Lug.Wrap.OM.OMObject) null : (Torderel.Pws.Lug.Wrap.OM.OMObject) inst.@base.Base.Base.Base;
+      return object.ReferenceEquals(null, inst) ? null : (Torderel.Pws.Lug.Wrap.OM.OMObject) inst.@base.Base.Base.Base;
     }
 
     public Torderel.Pws.Lug.Wrap.OM.OMPersAgg Base
