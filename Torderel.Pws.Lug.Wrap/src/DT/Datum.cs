@@ -41,10 +41,7 @@ namespace Torderel.Pws.Lug.Wrap.DT
     /// </summary>
     protected override void DisposeBaseTypes()
     {
-      System.IDisposable local = (System.IDisposable) this.@base;
-      if (local == null)
-        return;
-      local.Dispose();
+      this.@base?.Dispose();
     }
 
     /// <summary>
