@@ -17,7 +17,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMObject @base;
         protected OMDataType() { }
         public OMObject Base { get { return @base; } }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
 
         public bool IsDefined() { return !Data(this).IsUndefined; }
         public TL.TLOutputFormat ConvToOFL(out string buffer, TL.TLOutputFormat.EDevice device) { return ConvToOFL(out buffer, device, null); }
@@ -75,7 +75,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected DTShort() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(DTShort inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
 
         public void Assign(short value) { OMDataType.Data(this).Assign(value); }
         public short Value() { return Convert.ToInt16(OMDataType.Data(this).Value ?? 0L); }
@@ -90,7 +90,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected DTChar() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(DTChar inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
 
         public void Assign(sbyte value) { OMDataType.Data(this).Assign(value); }
         public sbyte Value() { return (sbyte)(OMDataType.Data(this).Value ?? (sbyte)0); }
@@ -104,7 +104,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMEnumeration() { }
         public OMDataType Base { get { return @base; } }
         public static implicit operator OMDataType(OMEnumeration inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
 
         public static bool IsOfType(OMDataType value) { return NativeLifecycle.IsOfType<OMEnumeration>(value); }
     }
@@ -114,7 +114,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMDataType @base;
         protected OMStorableSet() { }
         public OMDataType Base { get { return @base; } }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
     }
 
     public partial class OMOwnerSet : NativeObjectWrapper
@@ -122,7 +122,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMStorableSet @base;
         protected OMOwnerSet() { }
         public OMStorableSet Base { get { return @base; } }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
     }
 }
 

@@ -26,7 +26,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMAddressable() { }
         public OMObject Base { get { return @base; } }
         public static implicit operator OMObject(OMAddressable inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
     }
 
     public partial class OMOwner : NativeObjectWrapper
@@ -35,7 +35,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMOwner() { }
         public OMAddressable Base { get { return @base; } }
         public static implicit operator OMAddressable(OMOwner inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
     }
 
     public partial class OMAggregate : NativeObjectWrapper
@@ -44,7 +44,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         protected OMAggregate() { }
         public OMOwner Base { get { return @base; } }
         public static implicit operator OMOwner(OMAggregate inst) { return inst?.@base; }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
     }
 
     /// <summary>
@@ -56,7 +56,7 @@ namespace Torderel.Pws.Lug.Wrap.OM
         private OMAggregate @base;
         protected OMPersAgg() { }
         public OMAggregate Base { get { return @base; } }
-        protected override void DisposeBaseTypes() { ((IDisposable)@base)?.Dispose(); }
+        protected override void DisposeBaseTypes() { @base?.Dispose(); }
         /// <summary>No sort key: records in the order of their object ids.</summary>
         public static OMKeyId NoKey { get { return OMKeyId.CreateInstance(0, 0); } }
 
