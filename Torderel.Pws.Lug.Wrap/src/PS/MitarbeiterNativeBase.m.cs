@@ -162,13 +162,12 @@ namespace Torderel.Pws.Lug.Wrap.PS
         /// <returns>CIEL_OK: positionieren OK CIEL_EOF: kein Datensatz gefunden, bei CIEL_OK_EOF: positionieren OK, erster Satz (First) oder letzter Satz (last) ist erreicht. Position undefiniert, sonst = Ciel-Fehlercode, Position undefiniert</returns>
         public short SelectPosition( global::Torderel.Pws.Lug.Wrap.TL.EPosition pos, global::Torderel.Pws.Lug.Wrap.OM.OMKeyId keyNr, [MarshalAs(UnmanagedType.U1)] Boolean update)
         {
-            // Forwards to the OMPersAgg part two Base hops down. The casts name each parameter's
-            // own type, so pos, keyNr and update arrive exactly as given, and the short result is
-            // returned untouched.
+            // Forwards to the OMPersAgg part two Base hops down. pos, keyNr and update arrive
+            // exactly as given, and the short result is returned untouched.
             return this.@base.Base.Base.SelectPosition(
-                (global::Torderel.Pws.Lug.Wrap.TL.EPosition)pos,
+                pos,
                 keyNr,
-                (Boolean)update
+                update
                 );
         }
 
@@ -182,7 +181,7 @@ namespace Torderel.Pws.Lug.Wrap.PS
             // Same two-hop target as SelectPosition, so stepping and positioning operate on one
             // object; pos is passed through unchanged and the short result returned as is.
             return this.@base.Base.Base.SelectStep(
-                (global::Torderel.Pws.Lug.Wrap.TL.EPosition)pos
+                pos
                 );
         }
 

@@ -26,12 +26,12 @@ namespace Torderel.Pws.Lug.Wrap.PS
         
         public static CDlPsStammdatenProtOBHook CreateInstance(Int32 maskId, Int32 indexPp)
         {
-            // The Int32 casts are identity conversions, so both values arrive unchanged. Callers
-            // that need the Boolean set to true must call the three-argument overload themselves.
+            // Both values arrive unchanged. Callers that need the Boolean set to true must call
+            // the three-argument overload themselves.
             return CDlPsStammdatenProtOBHook.CreateInstance(
-                (Int32)maskId,
-                (Int32)indexPp,
-                (Boolean)false
+                maskId,
+                indexPp,
+                false
                 );
         }
         
