@@ -113,10 +113,7 @@ namespace Torderel.Pws.Lug.Wrap.PS
 
         protected override void DisposeBaseTypes()
         {
-            // Disposing the head through an empty using block happens immediately; a null @base is
-            // skipped by the using statement.
-            using (IDisposable dispObj = this.@base)
-            { }
+            this.@base?.Dispose();
         }
     }
 }

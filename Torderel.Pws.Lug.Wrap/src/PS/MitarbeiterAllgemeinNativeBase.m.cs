@@ -97,10 +97,7 @@ namespace Torderel.Pws.Lug.Wrap.PS
 
         protected override void DisposeBaseTypes()
         {
-            // The empty using block disposes @base right away; a null @base is passed over by the
-            // using statement.
-            using (IDisposable dispObj = this.@base)
-            { }
+            this.@base?.Dispose();
         }
     }
 }

@@ -147,10 +147,7 @@ namespace Torderel.Pws.Lug.Wrap.PS
 
         protected override void DisposeBaseTypes()
         {
-            // The empty using block disposes @base immediately; the using statement skips a null
-            // @base.
-            using (IDisposable dispObj = this.@base)
-            { }
+            this.@base?.Dispose();
         }
 
         /// <summary>

@@ -97,10 +97,7 @@ namespace Torderel.Pws.Lug.Wrap.PS
 
         protected override void DisposeBaseTypes()
         {
-            // The empty using block disposes @base at once; if @base is null the using statement
-            // skips the Dispose call.
-            using (IDisposable dispObj = this.@base)
-            { }
+            this.@base?.Dispose();
         }
     }
 }
