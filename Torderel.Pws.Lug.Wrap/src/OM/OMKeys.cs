@@ -1,5 +1,5 @@
 /*
- * Small object-model classes that 003 passes along as parameters: the sort-key id of a persistent
+ * Small object-model classes passed along as parameters: the sort-key id of a persistent
  * aggregate, an attriplex (attribute path), the check intensity of service calls and the meta
  * information of a class. The engine state of each is the tuple of its values.
  */
