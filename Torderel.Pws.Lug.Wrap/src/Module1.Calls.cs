@@ -1,7 +1,7 @@
 /*
  * The two Module1 functions that other wrapper files call (the rest of Module1.cs is not built).
- * PtrListPosition appends a native pointer to a native pointer list, whose engine state is the
- * List<IntPtr> of its entries; ReleaseFixedDeductionRef is the native CreateHistId of a
+ * PtrListAddTail appends a native pointer to a native pointer list, whose engine state is the
+ * List<IntPtr> of its entries; FestbeAbzugCreateHistId is the native CreateHistId of a
  * Festbe_abzug aggregate handle.
  */
 using System;
@@ -10,7 +10,7 @@ using Torderel.Pws.Lug.Engine;
 
 internal partial class Module1
 {
-    internal static unsafe void PtrListPosition(CPtrList* list, void* element)
+    internal static unsafe void PtrListAddTail(CPtrList* list, void* element)
     {
         List<IntPtr> entries = NativeHeap.Get<List<IntPtr>>((IntPtr)list);
         if (entries == null)
@@ -19,7 +19,7 @@ internal partial class Module1
     }
 
     /// <summary>Creates an additional history unit of the aggregate at the handle (the engine cursor's CreateHistId).</summary>
-    internal static unsafe void ReleaseFixedDeductionRef(CIEL_HandleAggHandle_Festbe_abzug* handle)
+    internal static unsafe void FestbeAbzugCreateHistId(CIEL_HandleAggHandle_Festbe_abzug* handle)
     {
         NativeHeap.Get<Torderel.Pws.Lug.Engine.Store.Cursor>((IntPtr)handle)?.CreateHistId();
     }

@@ -32,7 +32,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
             global::CDLCIEL_AttributeInfo* __attributeInfo = attributeInfo.GetTypedWrappedNativeInstance();
             // The list pointer, typed as PtrListHandle, is reinterpreted as a CPtrList* for this
             // call, and the attribute pointer goes along as an untyped void*.
-            global::Module1.PtrListPosition(
+            global::Module1.PtrListAddTail(
                     (global::CPtrList*)this.GetTypedWrappedNativeInstance(),
                     (void*)__attributeInfo
                     );

@@ -1,7 +1,7 @@
 /*
  * Handle type that wraps a CDLCIEL_HandleAggHandle, exposes it through Base or the implicit
  * conversion, and disposes it together with itself. CreateHistId passes this object's own typed
- * native pointer to Module1.ReleaseFixedDeductionRef.
+ * native pointer to Module1.FestbeAbzugCreateHistId.
  */
 using System;
 using Torderel.Pws.Lug.Wrap.CIEL;
@@ -36,7 +36,7 @@ namespace Torderel.Pws.Lug.Wrap.CIEL
     {
         // The pointer comes from the wrapper base unchanged, so a handle with no native instance
         // attached passes zero here.
-        Module1.ReleaseFixedDeductionRef(GetTypedWrappedNativeInstance());
+        Module1.FestbeAbzugCreateHistId(GetTypedWrappedNativeInstance());
     }
     }
 }
