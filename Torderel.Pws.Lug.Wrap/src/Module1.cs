@@ -614,7 +614,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasLockObject()
     {
-        return bmk() != null;
+        return GetLockObject() != null;
     }
 
     [SecurityCritical]
@@ -622,24 +622,24 @@ internal partial class Module1
     internal static void EnterLockCount()
     {
         // The first caller finds no lock object, creates one and restarts the count at 0, and
-        // every call then adds 1: two AcquireLockCount calls leave ExitCode at 2, and the second
-        // ReleaseLockCount brings it to 0 and calls bml.
+        // every call then adds 1: two AcquireLockCount calls leave LockCount at 2, and the second
+        // ReleaseLockCount brings it to 0 and calls FreeLockObject.
         if (!HasLockObject())
         {
             SetStoredValue(new object());
-            ExitCode = 0;
+            LockCount = 0;
         }
-        ExitCode = ExitCode + 1;
+        LockCount = LockCount + 1;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLockCount()
     {
-        ExitCode = ExitCode - 1;
-        if (ExitCode == 0)
+        LockCount = LockCount - 1;
+        if (LockCount == 0)
         {
-            bml();
+            FreeLockObject();
         }
     }
 
@@ -647,14 +647,14 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(bmk());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLock()
     {
-        Monitor.Exit(bmk());
+        Monitor.Exit(GetLockObject());
     }
 
     [SecurityCritical]
@@ -798,9 +798,9 @@ internal partial class Module1
             // end means an empty list. This returns 1 only when the lock count was acquired, while
             // _initatexit_app_domain returns 1 in every case.
             IntPtr block = Marshal.AllocHGlobal(128);
-            bcb = (delegate*<void>*)EncodePointer(block.ToPointer());
-            bcf = bcb;
-            bcc = 32u;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
