@@ -2,7 +2,7 @@
  * Supplies the low-level support the wrappers run on: native allocation with an optional
  * 32-byte-aligned layout, bounds-checked slot lookups in native arrays, ANSI string copies stored
  * in native structures, GUID conversion, and the module's load, unload and exit-callback
- * bookkeeping. LoadModuleSafely records a stage message in a GCHandle and adds a reference to bbl,
+ * bookkeeping. LoadModuleSafely records a stage message in a GCHandle and adds a reference to LoadReferenceCount,
  * and OnModuleUnload or UnloadOnFailure drop that reference and call blx when it reaches zero.
  * Exit callbacks live in growable lists of encoded pointers that the _initatexit functions create
  * and _atexit_helper extends while holding a lazily created monitor. Pointers and handles are
@@ -351,7 +351,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInitialized()
     {
-        return bbi;
+        return Initialized;
     }
 
     /// <summary>
@@ -363,12 +363,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// RetryCount is the run-once flag of OnModuleUnload; setting it back to 0 lets that path run
+    /// UnloadStarted is the run-once flag of OnModuleUnload; setting it back to 0 lets that path run
     /// again.
     /// </summary>
     internal static void ResetSecondaryState()
     {
-        RetryCount = 0;
+        UnloadStarted = 0;
     }
 
     internal static void ClearPendingFlag()
@@ -376,28 +376,28 @@ internal partial class Module1
         IsRunning = false;
     }
 
-    internal static void ResetProgressQ()
+    internal static void ResetReportProgress()
     {
         ReportProgress = default(b.Progress);
     }
 
-    internal static void ResetProgressN()
+    internal static void ResetExportProgress()
     {
         ExportProgress = default(b.Progress);
     }
 
-    internal static void ResetProgressE()
+    internal static void ResetScanProgress()
     {
         ScanProgress = default(b.Progress);
     }
 
-    internal static void ResetProgressH()
+    internal static void ResetImportProgress()
     {
         ImportProgress = default(b.Progress);
     }
 
     [SecuritySafeCritical]
-    internal static unsafe void FailAppDomainInit(b.LanguageSupport* A_0)
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* A_0)
     {
         // The message is stored before blg runs, so if loading fails afterwards,
         // GetLoadErrorMessage on this handle reports this stage; RegisterUnloadEvents uses the
@@ -423,15 +423,15 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int RunExitCallbacks(void* cookie)
     {
-        // _exit_callback always runs, while _cexit runs only while bbo is set; clearing bbo along
+        // _exit_callback always runs, while _cexit runs only while CexitPending is set; clearing CexitPending along
         // with the startup state makes a second call skip _cexit.
         _exit_callback();
         bbk = false;
-        if (bbo)
+        if (CexitPending)
         {
             _cexit();
             __scrt_current_native_startup_state = default(__scrt_native_startup_state);
-            bbo = false;
+            CexitPending = false;
         }
         bbr = false;
         return 0;
@@ -443,11 +443,11 @@ internal partial class Module1
     internal static void OnModuleUnload(object sender, EventArgs args)
     {
         // The exchange returns 0 for only the first caller, so the reference LoadModuleSafely
-        // added is dropped once; blx runs, after the app exit callback, only if that brings bbl to
+        // added is dropped once; blx runs, after the app exit callback, only if that brings LoadReferenceCount to
         // zero.
-        if (PendingCount != 0 && Interlocked.Exchange(ref RetryCount, 1) == 0)
+        if (PendingCount != 0 && Interlocked.Exchange(ref UnloadStarted, 1) == 0)
         {
-            bool lastReference = Interlocked.Decrement(ref bbl) == 0;
+            bool lastReference = Interlocked.Decrement(ref LoadReferenceCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
@@ -465,7 +465,7 @@ internal partial class Module1
         {
             // Undoes the reference LoadModuleSafely added; a failure here is rethrown together
             // with the load error, so the caller sees both.
-            bool lastReference = Interlocked.Decrement(ref bbl) == 0;
+            bool lastReference = Interlocked.Decrement(ref LoadReferenceCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
@@ -514,26 +514,26 @@ internal partial class Module1
             finally
             {
                 // The increment and the flag sit in the finally block of a constrained region, so
-                // both happen or neither does; referenceAdded therefore tells exactly whether bbl
+                // both happen or neither does; referenceAdded therefore tells exactly whether LoadReferenceCount
                 // must be decremented on failure.
-                Interlocked.Increment(ref bbl);
+                Interlocked.Increment(ref LoadReferenceCount);
                 referenceAdded = true;
             }
             // Any exception from here, including non-Exception throws caught by the bare catch,
             // drops the reference and is rethrown as a load error carrying the last stage message
             // stored in the handle.
-            blu(A_0);
+            LoadModule(A_0);
         }
-        catch (Exception innerException2)
+        catch (Exception innerException)
         {
             if (referenceAdded)
             {
                 // If UnloadOnFailure throws, its nested-error exception propagates in place of the
                 // one below.
-                UnloadOnFailure(A_0, innerException2);
+                UnloadOnFailure(A_0, innerException);
             }
 
-            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)A_0), innerException2);
+            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)A_0), innerException);
         }
         catch
         {
