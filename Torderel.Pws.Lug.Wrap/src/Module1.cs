@@ -52,18 +52,18 @@ internal partial class Module1
         }
 
         void* ptr;
-        uint num2 = _Count * _Sz;
-        if (_Try_aligned_allocation && 4096u <= num2)
+        uint totalBytes = _Count * _Sz;
+        if (_Try_aligned_allocation && 4096u <= totalBytes)
         {
             // The 35 extra bytes cover up to 31 bytes of alignment padding plus the 4-byte slot
             // that holds the raw address; the check below catches the sum wrapping past
             // uint.MaxValue.
-            uint ptr2 = num2 + 35u;
-            if (ptr2 <= num2)
+            uint paddedBytes = totalBytes + 35u;
+            if (paddedBytes <= totalBytes)
             {
                 ShutdownCrt();
             }
-            uint raw = (uint)AllocateMemory2(ptr2);
+            uint raw = (uint)AllocateMemory2(paddedBytes);
             if (raw == 0u)
             {
                 _invalid_parameter_noinfo_noreturn();
@@ -78,7 +78,7 @@ internal partial class Module1
         {
             // No header is written on this path, and FreeAligned picks the layout from count ×
             // size alone, so it must get the same count and size that were used here.
-            ptr = AllocateMemory2(num2);
+            ptr = AllocateMemory2(totalBytes);
             if (ptr == null)
             {
                 _invalid_parameter_noinfo_noreturn();
@@ -103,21 +103,21 @@ internal partial class Module1
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            uint num = (uint)(*(int*)((nint)_Ptr - 4));
-            if (!(num < (uint)_Ptr))
+            uint raw = (uint)(*(int*)((nint)_Ptr - 4));
+            if (!(raw < (uint)_Ptr))
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            uint num2 = (uint)(int)((nint)_Ptr - (int)num);
-            if (4u > num2)
+            uint gap = (uint)(int)((nint)_Ptr - (int)raw);
+            if (4u > gap)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            if (num2 > 35u)
+            if (gap > 35u)
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            _Ptr = (void*)num;
+            _Ptr = (void*)raw;
         }
         delete(_Ptr);
     }
@@ -154,10 +154,10 @@ internal partial class Module1
 
     /// <summary>
     /// Copies a non-null string into HGlobal memory as ANSI and stores the 32-bit pointer in the
-    /// first four bytes of A_0; a null string stores a null pointer. The copy stays allocated until
+    /// first four bytes of nativeString; a null string stores a null pointer. The copy stays allocated until
     /// FreeNativePChar is called on the same structure.
     /// </summary>
-    internal static unsafe global::Torderel.Pws.Lug.Wrap.NativePChar* SetNativePChar(global::Torderel.Pws.Lug.Wrap.NativePChar* A_0, string managedStr)
+    internal static unsafe global::Torderel.Pws.Lug.Wrap.NativePChar* SetNativePChar(global::Torderel.Pws.Lug.Wrap.NativePChar* nativeString, string managedStr)
     {
         sbyte* ptr;
         if (global::System.Object.ReferenceEquals(managedStr, null))
@@ -170,13 +170,13 @@ internal partial class Module1
             ptr = (sbyte*)intPtr.ToPointer();
         }
 
-        *(int*)A_0 = (int)ptr;
-        return A_0;
+        *(int*)nativeString = (int)ptr;
+        return nativeString;
     }
 
-    internal static unsafe void FreeNativePChar(global::Torderel.Pws.Lug.Wrap.NativePChar* A_0)
+    internal static unsafe void FreeNativePChar(global::Torderel.Pws.Lug.Wrap.NativePChar* nativeString)
     {
-        uint ptr = ((uint)(*(int*)A_0));
+        uint ptr = ((uint)(*(int*)nativeString));
         // A zero field means SetNativePChar was given null, so only a non-zero pointer goes to
         // FreeHGlobal.
         if (ptr != 0u)
@@ -229,9 +229,9 @@ internal partial class Module1
         // same layout.
         if (nIndex >= 0 && nIndex < *(int*)((nint)this_ + 8))
         {
-            uint num = ((uint)(*(int*)((nint)this_ + 4)));
+            uint data = ((uint)(*(int*)((nint)this_ + 4)));
 
-            return (global::ATL.StringValue*)(num + (uint)(nIndex * 4));
+            return (global::ATL.StringValue*)(data + (uint)(nIndex * 4));
         }
 
         AfxThrowInvalidArgException();
@@ -242,9 +242,9 @@ internal partial class Module1
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)this_ + 8))
         {
-            uint num = ((uint)(*(int*)((nint)this_ + 4)));
+            uint data = ((uint)(*(int*)((nint)this_ + 4)));
 
-            return (StimMetaAttribute**)(num + (uint)(nIndex * 4));
+            return (StimMetaAttribute**)(data + (uint)(nIndex * 4));
         }
 
         AfxThrowInvalidArgException();
@@ -255,9 +255,9 @@ internal partial class Module1
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)this_ + 8))
         {
-            uint num = ((uint)(*(int*)((nint)this_ + 4)));
+            uint data = ((uint)(*(int*)((nint)this_ + 4)));
 
-            return (StimMetaPersagg**)(num + (uint)(nIndex * 4));
+            return (StimMetaPersagg**)(data + (uint)(nIndex * 4));
         }
 
         AfxThrowInvalidArgException();
@@ -268,9 +268,9 @@ internal partial class Module1
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)this_ + 8))
         {
-            uint num = ((uint)(*(int*)((nint)this_ + 4)));
+            uint data = ((uint)(*(int*)((nint)this_ + 4)));
 
-            return (StimMetaGroup**)(num + (uint)(nIndex * 4));
+            return (StimMetaGroup**)(data + (uint)(nIndex * 4));
         }
 
         AfxThrowInvalidArgException();
@@ -281,9 +281,9 @@ internal partial class Module1
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)this_ + 8))
         {
-            uint num = ((uint)(*(int*)((nint)this_ + 4)));
+            uint data = ((uint)(*(int*)((nint)this_ + 4)));
 
-            return (StimMetaKeySegment**)(num + (uint)(nIndex * 4));
+            return (StimMetaKeySegment**)(data + (uint)(nIndex * 4));
         }
 
         AfxThrowInvalidArgException();
@@ -397,20 +397,20 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* A_0)
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* languageSupport)
     {
         // The message is stored before blg runs, so if loading fails afterwards,
         // GetLoadErrorMessage on this handle reports this stage; RegisterUnloadEvents uses the
         // same pattern.
-        SetHandleTarget((GCHandleRef*)A_0, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleTarget((GCHandleRef*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         blg();
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* A_0)
+    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* languageSupport)
     {
-        SetHandleTarget((GCHandleRef*)A_0, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget((GCHandleRef*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUninitializer(new EventHandler(OnModuleUnload));
     }
 
@@ -459,7 +459,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void UnloadOnFailure(b.LanguageSupport* A_0, Exception innerException)
+    internal static unsafe void UnloadOnFailure(b.LanguageSupport* languageSupport, Exception innerException)
     {
         try
         {
@@ -500,13 +500,13 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void LoadModuleSafely(b.LanguageSupport* A_0)
+    internal static unsafe void LoadModuleSafely(b.LanguageSupport* languageSupport)
     {
         bool referenceAdded = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetHandleTarget((GCHandleRef*)A_0, "The C++ module failed to load.\n");
+            SetHandleTarget((GCHandleRef*)languageSupport, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -522,7 +522,7 @@ internal partial class Module1
             // Any exception from here, including non-Exception throws caught by the bare catch,
             // drops the reference and is rethrown as a load error carrying the last stage message
             // stored in the handle.
-            LoadModule(A_0);
+            LoadModule(languageSupport);
         }
         catch (Exception innerException)
         {
@@ -530,26 +530,26 @@ internal partial class Module1
             {
                 // If UnloadOnFailure throws, its nested-error exception propagates in place of the
                 // one below.
-                UnloadOnFailure(A_0, innerException);
+                UnloadOnFailure(languageSupport, innerException);
             }
 
-            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)A_0), innerException);
+            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)languageSupport), innerException);
         }
         catch
         {
             if (referenceAdded)
             {
-                UnloadOnFailure(A_0, null);
+                UnloadOnFailure(languageSupport, null);
             }
 
-            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)A_0), null);
+            ThrowModuleLoadError(GetLoadErrorMessage((GCHandleRef*)languageSupport), null);
         }
     }
 
     [SecuritySafeCritical]
-    internal static unsafe string GetLoadErrorMessage(GCHandleRef* A_0)
+    internal static unsafe string GetLoadErrorMessage(GCHandleRef* handleRef)
     {
-        IntPtr intPtr = new IntPtr(*(int*)A_0);
+        IntPtr intPtr = new IntPtr(*(int*)handleRef);
         GCHandle value = (GCHandle)intPtr;
         // Returns null when no message was stored; a target that is not a string makes the cast
         // throw InvalidCastException.
