@@ -67,18 +67,18 @@ internal partial class Module1
     internal static unsafe delegate*<void>* __onexitend_app_domain;
 
     /// <summary>
-    /// Holds the raw GCHandle value for the lock object. brl turns it back into a handle when it is
-    /// nonzero, and brm nulls it before brn stores a new object.
+    /// Holds the raw GCHandle value for the lock object. GetLockHandle turns it back into a handle when it is
+    /// nonzero, and SetLockObject nulls it before brn stores a new object.
     /// </summary>
     [FixedAddressValueType]
-    internal static unsafe void* ari;
+    internal static unsafe void* LockHandle;
 
     /// <summary>
-    /// Counts the outstanding brr calls. brr restarts it at 0 when it installs a fresh lock object,
-    /// and brs calls brp when it drops back to 0.
+    /// Counts the outstanding AddLockUser calls. AddLockUser restarts it at 0 when it installs a fresh lock object,
+    /// and RemoveLockUser calls brp when it drops back to 0.
     /// </summary>
     [FixedAddressValueType]
-    internal static int arj;
+    internal static int LockUserCount;
 
     /// <summary>
     /// Capacity of the app-domain list, counted in entries rather than bytes; it starts at 32
@@ -2360,28 +2360,28 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Rebuilds the GCHandle from ari and returns it boxed, or null when no handle value is stored.
+    /// Rebuilds the GCHandle from LockHandle and returns it boxed, or null when no handle value is stored.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ValueType brl()
+    internal static unsafe ValueType GetLockHandle()
     {
-        if (ari != null)
+        if (LockHandle != null)
         {
-            IntPtr pointer = new IntPtr(ari);
+            IntPtr pointer = new IntPtr(LockHandle);
             return (ValueType)GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
 
     /// <summary>
-    /// Nulls ari before brn stores the new object.
+    /// Nulls LockHandle before brn stores the new object.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void brm(object value)
+    internal static unsafe void SetLockObject(object value)
     {
-        ari = null;
+        LockHandle = null;
         brn(value);
     }
 
@@ -2391,7 +2391,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     [SecurityCritical]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool brq()
+    internal static bool HasLockObject()
     {
         int result;
         if (bro() == null)
@@ -2407,66 +2407,66 @@ internal partial class Module1
 
     /// <summary>
     /// Adds one user of the lock object. When none exists, a new plain object is installed and the
-    /// count restarts at 0, so the first call leaves arj at 1; later calls just add one.
+    /// count restarts at 0, so the first call leaves LockUserCount at 1; later calls just add one.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void brr()
+    internal static void AddLockUser()
     {
-        if (!brq())
+        if (!HasLockObject())
         {
-            brm(new object());
-            arj = 0;
+            SetLockObject(new object());
+            LockUserCount = 0;
         }
-        arj = arj+1;
+        LockUserCount = LockUserCount+1;
     }
 
     /// <summary>
-    /// Removes one user, and the call that brings arj to 0 invokes brp. Every call must be paired
-    /// with an earlier brr.
+    /// Removes one user, and the call that brings LockUserCount to 0 invokes brp. Every call must be paired
+    /// with an earlier AddLockUser.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void brs()
+    internal static void RemoveLockUser()
     {
-        arj = arj-1;
-        if (arj == 0)
+        LockUserCount = LockUserCount-1;
+        if (LockUserCount == 0)
         {
             brp();
         }
     }
 
     /// <summary>
-    /// brt and bru enter and exit the monitor on the lock object; bro must return non-null for
+    /// EnterLock and ExitLock enter and exit the monitor on the lock object; bro must return non-null for
     /// them.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void brt()
+    internal static void EnterLock()
     {
         Monitor.Enter(bro());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static void bru()
+    internal static void ExitLock()
     {
         Monitor.Exit(bro());
     }
 
     /// <summary>
     /// Enters the lock only when the lock object exists, and reports whether it did. Callers should
-    /// call brw afterwards only if this returned true.
+    /// call TryExitLock afterwards only if this returned true.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool brv()
+    internal static bool TryEnterLock()
     {
         bool entered = false;
-        if (brq())
+        if (HasLockObject())
         {
-            brt();
+            EnterLock();
             entered = true;
         }
         return entered;
@@ -2478,34 +2478,34 @@ internal partial class Module1
     [DebuggerStepThrough]
     [SecurityCritical]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool brw()
+    internal static bool TryExitLock()
     {
         bool exited = false;
-        if (brq())
+        if (HasLockObject())
         {
-            bru();
+            ExitLock();
             exited = true;
         }
         return exited;
     }
 
     /// <summary>
-    /// Adds a user via brr, then reports whether the lock object now exists.
+    /// Adds a user via AddLockUser, then reports whether the lock object now exists.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool brx()
+    internal static bool AllocateLock()
     {
-        brr();
-        return brq();
+        AddLockUser();
+        return HasLockObject();
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void bry()
+    internal static void DeallocateLock()
     {
-        brs();
+        RemoveLockUser();
     }
 
     /// <summary>
@@ -2521,9 +2521,9 @@ internal partial class Module1
         {
             return -1;
         }
-        // All list changes happen while holding the lock taken by brv, and the finally releases it
-        // with brw even if reallocation throws.
-        if (brv())
+        // All list changes happen while holding the lock taken by TryEnterLock, and the finally releases it
+        // with TryExitLock even if reallocation throws.
+        if (TryEnterLock())
         {
             try
             {
@@ -2582,7 +2582,7 @@ internal partial class Module1
             }
             finally
             {
-                brw();
+                TryExitLock();
             }
             if (added != null)
             {
@@ -2595,7 +2595,7 @@ internal partial class Module1
     /// <summary>
     /// Creates the module's at-exit list: 128 bytes hold 32 four-byte entries, begin and end start
     /// equal (an empty list), and capacity is 32. Returns 1 only if the lock object exists after
-    /// brx; otherwise nothing is allocated and 0 is returned.
+    /// AllocateLock; otherwise nothing is allocated and 0 is returned.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -2603,7 +2603,7 @@ internal partial class Module1
     {
         bool expected = true;
         int result = 0;
-        if (brx() == expected)
+        if (AllocateLock() == expected)
         {
             IntPtr memory = Marshal.AllocHGlobal(128);
             arg = (delegate*<void>*)EncodePointer(memory.ToPointer());
@@ -2623,7 +2623,7 @@ internal partial class Module1
     internal static unsafe int _initatexit_app_domain()
     {
         bool expected = true;
-        if (brx() == expected)
+        if (AllocateLock() == expected)
         {
             IntPtr memory = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(memory.ToPointer());
@@ -2634,11 +2634,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the handle of the module that defines b.ThisModule, which bsa uses to resolve method
+    /// Returns the handle of the module that defines b.ThisModule, which ResolveFunctionPointer uses to resolve method
     /// tokens.
     /// </summary>
     [DebuggerStepThrough]
-    internal static ModuleHandle brz()
+    internal static ModuleHandle GetThisModuleHandle()
     {
         return typeof(b.ThisModule).Module.ModuleHandle;
     }
@@ -2649,11 +2649,11 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe delegate*<void*> bsa(delegate*<void*> methodToken)
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
     {
         IntPtr functionPointer;
         RuntimeMethodHandle methodHandle;
-        ModuleHandle moduleHandle = brz();
+        ModuleHandle moduleHandle = GetThisModuleHandle();
         methodHandle = moduleHandle.ResolveMethodHandle((int)(void*)methodToken);
         functionPointer = methodHandle.GetFunctionPointer();
         return (delegate*<void*>)functionPointer.ToPointer();
