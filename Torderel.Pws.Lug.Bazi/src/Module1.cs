@@ -28,11 +28,11 @@ internal partial class Module1
     internal static b.Progress aqj;
 
     /// <summary>
-    /// This is the once-only gate for brb. The first Interlocked.Exchange from 0 to 1 wins, so the
-    /// unload work runs at most once until bql sets the gate back to 0.
+    /// This is the once-only gate for OnModuleUnload. The first Interlocked.Exchange from 0 to 1 wins, so the
+    /// unload work runs at most once until ResetUninitialized sets the gate back to 0.
     /// </summary>
     [FixedAddressValueType]
-    internal static int aql;
+    internal static int Uninitialized;
 
     /// <summary>
     /// bqq, bqo and bqn reset aqm, aqs and aqv to their default values.
@@ -41,10 +41,10 @@ internal partial class Module1
     internal static b.Progress aqm;
 
     /// <summary>
-    /// brb does nothing while this is 0, and bqk sets it to 0.
+    /// OnModuleUnload does nothing while this is 0, and ResetInitialized sets it to 0.
     /// </summary>
     [FixedAddressValueType]
-    internal static int aqr;
+    internal static int Initialized;
 
     [FixedAddressValueType]
     internal static b.Progress aqs;
@@ -2033,7 +2033,7 @@ internal partial class Module1
     /// Always throws, wrapping both the original load failure and the exception raised while
     /// undoing it.
     /// </summary>
-    internal static void bpy(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
@@ -2041,20 +2041,20 @@ internal partial class Module1
     /// <summary>
     /// Always throws a ModuleLoadException, optionally carrying the inner exception.
     /// </summary>
-    internal static void bpz(string errorMessage)
+    internal static void ThrowModuleLoadException(string errorMessage)
     {
         throw new b.ModuleLoadException(errorMessage);
     }
 
-    internal static void bpz(string errorMessage, Exception innerException)
+    internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
         throw new b.ModuleLoadException(errorMessage, innerException);
     }
 
     /// <summary>
-    /// Registers handler with the module uninitializer; bqw uses this to hook brb.
+    /// Registers handler with the module uninitializer; RegisterUnloadEvents uses this to hook OnModuleUnload.
     /// </summary>
-    internal static void bqa(EventHandler handler)
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
@@ -2064,7 +2064,7 @@ internal partial class Module1
     /// at 4 and 6, and eight single bytes at 8 to 15.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe System.Guid bqb(_GUID* guid)
+    internal static unsafe System.Guid ToSystemGuid(_GUID* guid)
     {
         System.Guid result = new System.Guid((uint)*(int*)guid, *(ushort*)((nint)guid+4), *(ushort*)((nint)guid+6), *(byte*)((nint)guid+8), *(byte*)((nint)guid+9), *(byte*)((nint)guid+10), *(byte*)((nint)guid+11), *(byte*)((nint)guid+12), *(byte*)((nint)guid+13), *(byte*)((nint)guid+14), *(byte*)((nint)guid+15));
         return result;
@@ -2126,17 +2126,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Each of bqk to bqq resets one static to zero or its default. bql reopening aql is what lets
-    /// brb run again.
+    /// Each of ResetInitialized, ResetUninitialized and bqm to bqq resets one static to zero or its default. ResetUninitialized reopening Uninitialized is what lets
+    /// OnModuleUnload run again.
     /// </summary>
-    internal static void bqk()
+    internal static void ResetInitialized()
     {
-        aqr = 0;
+        Initialized = 0;
     }
 
-    internal static void bql()
+    internal static void ResetUninitialized()
     {
-        aql = 0;
+        Uninitialized = 0;
     }
 
     internal static void bqm()
@@ -2165,29 +2165,29 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stores this phase's message in the handle at self before calling bqj. brg reads whatever
-    /// message was stored last, which is what brf reports when a load step throws.
+    /// Stores this phase's message in the handle at self before calling bqj. GetLoadErrorMessage reads whatever
+    /// message was stored last, which is what LoadModule reports when a load step throws.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe void bqs(b.LanguageSupport* self)
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self)
     {
-        brh((jc*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetLoadErrorMessage((jc*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bqj();
     }
 
     /// <summary>
-    /// Records the message for the registration phase, then hooks brb to module unload.
+    /// Records the message for the registration phase, then hooks OnModuleUnload to module unload.
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void bqw(b.LanguageSupport* self)
+    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
     {
-        brh((jc*)self, "The C++ module failed to load during registration for the unload events.\n");
-        bqa(new EventHandler(brb));
+        SetLoadErrorMessage((jc*)self, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new EventHandler(OnModuleUnload));
     }
 
     [SecurityCritical]
-    internal static void bqy()
+    internal static void RunAppExitCallback()
     {
         _app_exit_callback();
     }
@@ -2198,7 +2198,7 @@ internal partial class Module1
     /// teardown is not repeated.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe int bqz(void* cookie)
+    internal static unsafe int RunExitCallbacks(void* cookie)
     {
         _exit_callback();
         aqp = false;
@@ -2213,19 +2213,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Unload handler. It acts only when aqr is nonzero, and the exchange on aql lets only the
+    /// Unload handler. It acts only when Initialized is nonzero, and the exchange on Uninitialized lets only the
     /// first caller through. It lowers the count in aqq, runs the app exit callback, and calls bra
     /// only when this was the last count.
     /// </summary>
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [PrePrepareMethod]
-    internal static void brb(object sender, EventArgs e)
+    internal static void OnModuleUnload(object sender, EventArgs e)
     {
-        if (aqr != 0 && Interlocked.Exchange(ref aql, 1) == 0)
+        if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
             bool isLast = Interlocked.Decrement(ref aqq) == 0;
-            bqy();
+            RunAppExitCallback();
             if (isLast)
             {
                 bra();
@@ -2234,19 +2234,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Undo path for a failed load. It does the same decrement, exit callback and final bra as brb.
-    /// Any exception raised meanwhile is passed with the original one to bpy, which throws a
+    /// Undo path for a failed load. It does the same decrement, exit callback and final bra as OnModuleUnload.
+    /// Any exception raised meanwhile is passed with the original one to ThrowNestedModuleLoadException, which throws a
     /// combined exception.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void brc(b.LanguageSupport* self, Exception innerException)
+    internal static unsafe void UndoFailedLoad(b.LanguageSupport* self, Exception innerException)
     {
         try
         {
             bool isLast = Interlocked.Decrement(ref aqq) == 0;
-            bqy();
+            RunAppExitCallback();
             if (isLast)
             {
                 bra();
@@ -2254,25 +2254,25 @@ internal partial class Module1
         }
         catch (Exception nestedException)
         {
-            bpy(innerException, nestedException);
+            ThrowNestedModuleLoadException(innerException, nestedException);
         }
     }
 
     /// <summary>
-    /// brd allocates the null-target message handle at self, and bre frees it; each must run
+    /// ConstructLanguageSupport allocates the null-target message handle at self, and DestroyLanguageSupport frees it; each must run
     /// exactly once per LanguageSupport.
     /// </summary>
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* brd(b.LanguageSupport* self)
+    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
     {
-        brj((jc*)self);
+        AllocLoadErrorMessageHandle((jc*)self);
         return self;
     }
 
     [SecurityCritical]
-    internal static unsafe void bre(b.LanguageSupport* self)
+    internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self)
     {
-        bri((jc*)self);
+        FreeLoadErrorMessageHandle((jc*)self);
     }
 
     /// <summary>
@@ -2283,13 +2283,13 @@ internal partial class Module1
     [DebuggerStepThrough]
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void brf(b.LanguageSupport* self)
+    internal static unsafe void LoadModule(b.LanguageSupport* self)
     {
         bool registered = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            brh((jc*)self, "The C++ module failed to load.\n");
+            SetLoadErrorMessage((jc*)self, "The C++ module failed to load.\n");
             // The increment sits in the finally block of a constrained region, so it cannot be
             // interrupted midway. registered is set in the same block, so the catch knows exactly
             // whether the count must be undone.
@@ -2306,13 +2306,13 @@ internal partial class Module1
         }
         catch (Exception exception)
         {
-            // The count is undone only if it was taken. Then bpz throws with the phase message
+            // The count is undone only if it was taken. Then ThrowModuleLoadException throws with the phase message
             // current at the failure, keeping the caught exception as inner.
             if (registered)
             {
-                brc(self, exception);
+                UndoFailedLoad(self, exception);
             }
-            bpz(brg((jc*)self), exception);
+            ThrowModuleLoadException(GetLoadErrorMessage((jc*)self), exception);
         }
     }
 
@@ -2320,7 +2320,7 @@ internal partial class Module1
     /// Returns the message string held by the handle in self's first word.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe string brg(jc* self)
+    internal static unsafe string GetLoadErrorMessage(jc* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -2328,11 +2328,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Retargets the existing message handle; brj must have allocated it first.
+    /// Retargets the existing message handle; AllocLoadErrorMessageHandle must have allocated it first.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe jc* brh(jc* self, string value)
+    internal static unsafe jc* SetLoadErrorMessage(jc* self, string value)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -2342,7 +2342,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void bri(jc* self)
+    internal static unsafe void FreeLoadErrorMessageHandle(jc* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -2352,7 +2352,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe jc* brj(jc* self)
+    internal static unsafe jc* AllocLoadErrorMessageHandle(jc* self)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)pointer;
