@@ -208,7 +208,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void bsi();
+    internal static extern void ReportAllocationOverflow();
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -362,10 +362,10 @@ internal partial class Module1
     /// <summary>
     /// Allocates room for _Count items of _Sz bytes. Requests of 4096 bytes or more with
     /// _Try_aligned_allocation get a 32-byte-aligned block whose raw start is stored in the 4 bytes
-    /// just before it. Such a block must go back through aro with the same count and size, so that
-    /// aro takes the matching path.
+    /// just before it. Such a block must go back through FreeAligned with the same count and size, so that
+    /// FreeAligned takes the matching path.
     /// </summary>
-    internal static unsafe void* arn(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    internal static unsafe void* AllocateAligned(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
     {
         // Zero items gives null without allocating anything.
         if (_Count == 0U)
@@ -373,10 +373,10 @@ internal partial class Module1
             return null;
         }
         // The overflow guard divides instead of multiplying. With _Sz 8 and _Count 600000000 the
-        // product would exceed uint.MaxValue, so bsi is called before the product is used.
+        // product would exceed uint.MaxValue, so ReportAllocationOverflow is called before the product is used.
         if (uint.MaxValue / _Sz < _Count)
         {
-            bsi();
+            ReportAllocationOverflow();
         }
         void* result;
         uint totalSize = _Count*_Sz;
@@ -387,11 +387,11 @@ internal partial class Module1
             // The 35 extra bytes are 31 to reach the next 32-byte boundary plus 4 for the stored
             // raw address.
             uint paddedSize = totalSize+35U;
-            // If adding 35 wrapped past uint.MaxValue the padded size comes out smaller, so bsi is
+            // If adding 35 wrapped past uint.MaxValue the padded size comes out smaller, so ReportAllocationOverflow is
             // called.
             if (paddedSize <= totalSize)
             {
-                bsi();
+                ReportAllocationOverflow();
             }
             void* raw = @new(paddedSize);
             if (raw == null)
@@ -418,19 +418,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Releases a block from arn, using the same count and size so it decides the same way whether
+    /// Releases a block from AllocateAligned, using the same count and size so it decides the same way whether
     /// the 32-byte prefix scheme was used.
     /// </summary>
-    internal static unsafe void aro(void* _Ptr, uint _Count, uint _Sz)
+    internal static unsafe void FreeAligned(void* _Ptr, uint _Count, uint _Sz)
     {
-        // Same overflow rule as arn; a count whose product overflows cannot have come from a
+        // Same overflow rule as AllocateAligned; a count whose product overflows cannot have come from a
         // successful allocation.
         if (_Count > uint.MaxValue/_Sz)
         {
             _invalid_parameter_noinfo_noreturn();
         }
-        // This threshold must match arn: any block of 4096 bytes or more is assumed to carry the
-        // stored raw address, even if arn was called without aligned allocation.
+        // This threshold must match AllocateAligned: any block of 4096 bytes or more is assumed to carry the
+        // stored raw address, even if AllocateAligned was called without aligned allocation.
         if (4096U <= _Count*_Sz)
         {
             // An aligned block always starts on a 32-byte boundary, so any of the low five bits
@@ -439,7 +439,7 @@ internal partial class Module1
             {
                 _invalid_parameter_noinfo_noreturn();
             }
-            // Reads the raw start written by arn. In the 1024/1000 example the offset is 24, which
+            // Reads the raw start written by AllocateAligned. In the 1024/1000 example the offset is 24, which
             // lies inside the accepted range of 4 to 35.
             uint original = (uint)*(int*)((nint)_Ptr-4);
             if (!(original < (nuint)(nint)_Ptr))
@@ -448,7 +448,7 @@ internal partial class Module1
             }
             uint offset = (uint)(int)((nint)_Ptr-(int)original);
             // The offset must leave room for the 4-byte stored address and cannot exceed the
-            // 35-byte pad that arn added.
+            // 35-byte pad that AllocateAligned added.
             if (4U > offset)
             {
                 _invalid_parameter_noinfo_noreturn();
@@ -1151,16 +1151,16 @@ internal partial class Module1
 
     /// <summary>
     /// Frees the node whose pointer is in the first word. Count 1 times size 16 gives 16 bytes,
-    /// below the 4096 threshold, so aro takes the plain delete path.
+    /// below the 4096 threshold, so FreeAligned takes the plain delete path.
     /// </summary>
     internal static unsafe void bdq(std.dr* self)
     {
-        aro(*(nint**)self, 1U, 16U);
+        FreeAligned(*(nint**)self, 1U, 16U);
     }
 
     internal static unsafe void bdr(std.ds* self)
     {
-        aro(*(nint**)self, 1U, 16U);
+        FreeAligned(*(nint**)self, 1U, 16U);
     }
 
     internal static unsafe void bdt(std.dt* self)
@@ -1170,7 +1170,7 @@ internal partial class Module1
 
     /// <summary>
     /// Releases one node. The word at offset 12 (8 + 4) is passed to axz when it is nonzero, and
-    /// then the node is released through aro with count 1 and size 16.
+    /// then the node is released through FreeAligned with count 1 and size 16.
     /// </summary>
     internal static unsafe void bdv(std.dr* self, std.dv* _Pnode)
     {
@@ -1179,7 +1179,7 @@ internal partial class Module1
         {
             axz(storage);
         }
-        aro((void*)_Pnode, 1U, 16U);
+        FreeAligned((void*)_Pnode, 1U, 16U);
     }
 
     internal static unsafe void bdx(std.ds* self, std.dz* _Pnode)
@@ -1189,7 +1189,7 @@ internal partial class Module1
         {
             axz(storage);
         }
-        aro((void*)_Pnode, 1U, 16U);
+        FreeAligned((void*)_Pnode, 1U, 16U);
     }
 
     /// <summary>
@@ -1367,7 +1367,7 @@ internal partial class Module1
     /// It returns the position just past the last copied int; with three ints, byteCount is 12 and
     /// the result is _Dest + 3.
     /// </summary>
-    internal static unsafe int* bjc(int* _First, int* _Last, int* _Dest)
+    internal static unsafe int* MoveInts(int* _First, int* _Last, int* _Dest)
     {
         uint byteCount = (uint)(int)((nint)_Last-(nint)_First);
         memmove((void*)_Dest, (void*)_First, byteCount);
@@ -1932,7 +1932,7 @@ internal partial class Module1
 
     internal static unsafe void bnt(std.ig* self)
     {
-        aro(*(nint**)self, 1U, 16U);
+        FreeAligned(*(nint**)self, 1U, 16U);
     }
 
     internal static unsafe void bnv(std.iw* self)
@@ -1951,7 +1951,7 @@ internal partial class Module1
         {
             axz(storage);
         }
-        aro((void*)_Pnode, 1U, 16U);
+        FreeAligned((void*)_Pnode, 1U, 16U);
     }
 
     internal static unsafe void* bon(std.iz* self)
