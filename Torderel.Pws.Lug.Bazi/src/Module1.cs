@@ -114,7 +114,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsb(ATL.cc* self, ATL.cc* source);
+    internal static extern unsafe ATL.cc* AssignString(ATL.cc* self, ATL.cc* source);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -124,17 +124,17 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsd(ATL.cc* self, sbyte* text);
+    internal static extern unsafe ATL.cc* ConstructString(ATL.cc* self, sbyte* text);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsd(ATL.cc* self, ATL.cc* source);
+    internal static extern unsafe ATL.cc* ConstructString(ATL.cc* self, ATL.cc* source);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsd(ATL.cc* self);
+    internal static extern unsafe ATL.cc* ConstructString(ATL.cc* self);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -232,7 +232,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsb(ATL.cc* self, char* text);
+    internal static extern unsafe ATL.cc* AssignString(ATL.cc* self, char* text);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -290,7 +290,7 @@ internal partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe ATL.cc* bsb(ATL.cc* self, sbyte* text);
+    internal static extern unsafe ATL.cc* AssignString(ATL.cc* self, sbyte* text);
 
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -474,16 +474,16 @@ internal partial class Module1
 
     /// <summary>
     /// Copies a productivity record slot by slot. The ints at 4 and 12 are copied directly, and the
-    /// slots at 8, 16 and 20 are passed to bsb with the matching slot of other. The word at offset
+    /// slots at 8, 16 and 20 are passed to AssignString with the matching slot of other. The word at offset
     /// 0 keeps self's value.
     /// </summary>
     internal static unsafe BAMI.Productivity* ayf(BAMI.Productivity* self, BAMI.Productivity* other)
     {
         *(int*)((nint)self+4) = *(int*)((nint)other+4);
-        bsb((ATL.cc*)((nint)self+8), (ATL.cc*)((nint)other+8));
+        AssignString((ATL.cc*)((nint)self+8), (ATL.cc*)((nint)other+8));
         *(int*)((nint)self+12) = *(int*)((nint)other+12);
-        bsb((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
-        bsb((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
+        AssignString((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
+        AssignString((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
         return self;
     }
 
@@ -498,19 +498,19 @@ internal partial class Module1
 
     /// <summary>
     /// Copies a 56-byte backup entry. The word at 0 and the ints at 8, 12, 20 and 32 to 52 are
-    /// copied directly, while the slots at 4, 16, 24 and 28 go through bsb. bub repeats the same
+    /// copied directly, while the slots at 4, 16, 24 and 28 go through AssignString. bub repeats the same
     /// sequence, so a change to the layout must be made in both.
     /// </summary>
     internal static unsafe BAMI.CCBackupEntry* ayq(BAMI.CCBackupEntry* self, BAMI.CCBackupEntry* other)
     {
         *(int*)self = *(int*)other;
-        bsb((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
+        AssignString((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
         *(int*)((nint)self+8) = *(int*)((nint)other+8);
         *(int*)((nint)self+12) = *(int*)((nint)other+12);
-        bsb((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
+        AssignString((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
         *(int*)((nint)self+20) = *(int*)((nint)other+20);
-        bsb((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
-        bsb((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
+        AssignString((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
+        AssignString((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
         *(int*)((nint)self+32) = *(int*)((nint)other+32);
         *(int*)((nint)self+36) = *(int*)((nint)other+36);
         *(int*)((nint)self+40) = *(int*)((nint)other+40);
@@ -526,13 +526,13 @@ internal partial class Module1
     internal static unsafe BAMI.CCBackupEntry* bub(BAMI.CCBackupEntry* self, BAMI.CCBackupEntry* other)
     {
         *(int*)self = *(int*)other;
-        bsb((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
+        AssignString((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
         *(int*)((nint)self+8) = *(int*)((nint)other+8);
         *(int*)((nint)self+12) = *(int*)((nint)other+12);
-        bsb((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
+        AssignString((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
         *(int*)((nint)self+20) = *(int*)((nint)other+20);
-        bsb((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
-        bsb((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
+        AssignString((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
+        AssignString((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
         *(int*)((nint)self+32) = *(int*)((nint)other+32);
         *(int*)((nint)self+36) = *(int*)((nint)other+36);
         *(int*)((nint)self+40) = *(int*)((nint)other+40);
@@ -556,7 +556,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe BAMI.PackageDescription* ayu(BAMI.PackageDescription* self, BAMI.PackageDescription* other)
     {
-        bsb((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
+        AssignString((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
         *(int*)((nint)self+8) = *(int*)((nint)other+8);
         return self;
     }
@@ -660,23 +660,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the six consecutive slots at offsets 4 to 24, each through bsb; offset 0 is not
+    /// Copies the six consecutive slots at offsets 4 to 24, each through AssignString; offset 0 is not
     /// touched.
     /// </summary>
     internal static unsafe BAMI.ShowExportDialogResult* azy(BAMI.ShowExportDialogResult* self, BAMI.ShowExportDialogResult* other)
     {
-        bsb((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
-        bsb((ATL.cc*)((nint)self+8), (ATL.cc*)((nint)other+8));
-        bsb((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
-        bsb((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
-        bsb((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
-        bsb((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
+        AssignString((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
+        AssignString((ATL.cc*)((nint)self+8), (ATL.cc*)((nint)other+8));
+        AssignString((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
+        AssignString((ATL.cc*)((nint)self+16), (ATL.cc*)((nint)other+16));
+        AssignString((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
+        AssignString((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
         return self;
     }
 
     /// <summary>
     /// Copies an import-dialog result. The container at 4 goes through bcp and the container at 16
-    /// through bci, then the five slots from 24 to 40 go through bsb.
+    /// through bci, then the five slots from 24 to 40 go through AssignString.
     /// </summary>
     internal static unsafe BAMI.ShowImportDialogResult* bab(BAMI.ShowImportDialogResult* self, BAMI.ShowImportDialogResult* other)
     {
@@ -693,47 +693,47 @@ internal partial class Module1
             section = null;
         }
         bci((std.cv*)((nint)self+16), (std.cv*)((nint)section+4));
-        bsb((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
-        bsb((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
-        bsb((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
-        bsb((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
-        bsb((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
+        AssignString((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
+        AssignString((ATL.cc*)((nint)self+28), (ATL.cc*)((nint)other+28));
+        AssignString((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
+        AssignString((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
+        AssignString((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
         return self;
     }
 
     /// <summary>
-    /// Copies the container at 4 through bcl and the slot at 12 through bsb.
+    /// Copies the container at 4 through bcl and the slot at 12 through AssignString.
     /// </summary>
     internal static unsafe BAMI.ShowCCImportDialogResult* bah(BAMI.ShowCCImportDialogResult* self, BAMI.ShowCCImportDialogResult* other)
     {
         bcl((std.ch*)((nint)self+4), (std.ch*)((nint)other+4));
-        bsb((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
+        AssignString((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
         return self;
     }
 
     /// <summary>
-    /// The result carries one slot at offset 4, copied through bsb.
+    /// The result carries one slot at offset 4, copied through AssignString.
     /// </summary>
     internal static unsafe BAMI.DatapathDialogResult* bak(BAMI.DatapathDialogResult* self, BAMI.DatapathDialogResult* other)
     {
-        bsb((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
+        AssignString((ATL.cc*)((nint)self+4), (ATL.cc*)((nint)other+4));
         return self;
     }
 
     /// <summary>
-    /// Copies the container at 4 through bcp and the slot at 12 through bsb.
+    /// Copies the container at 4 through bcp and the slot at 12 through AssignString.
     /// </summary>
     internal static unsafe BAMI.QueryFileMetadataResult* bao(BAMI.QueryFileMetadataResult* self, BAMI.QueryFileMetadataResult* other)
     {
         bcp((std.ce*)((nint)self+4), (std.ce*)((nint)other+4));
-        bsb((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
+        AssignString((ATL.cc*)((nint)self+12), (ATL.cc*)((nint)other+12));
         return self;
     }
 
     /// <summary>
     /// Copies export parameters. The steps are: the container at 4 through bcp; the container from
     /// other+16, reached via the sub-object at other+12, through bci; and the int from other+28,
-    /// reached via the sub-object at other+24. Then come seven bsb slots from 32 to 56 and a plain
+    /// reached via the sub-object at other+24. Then come seven AssignString slots from 32 to 56 and a plain
     /// int at 60.
     /// </summary>
     internal static unsafe BAMI.ExportParameters* bar(BAMI.ExportParameters* self, BAMI.ExportParameters* other)
@@ -758,13 +758,13 @@ internal partial class Module1
             secondSection = null;
         }
         *(int*)((nint)self+28) = *(int*)((nint)secondSection+4);
-        bsb((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
-        bsb((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
-        bsb((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
-        bsb((ATL.cc*)((nint)self+44), (ATL.cc*)((nint)other+44));
-        bsb((ATL.cc*)((nint)self+48), (ATL.cc*)((nint)other+48));
-        bsb((ATL.cc*)((nint)self+52), (ATL.cc*)((nint)other+52));
-        bsb((ATL.cc*)((nint)self+56), (ATL.cc*)((nint)other+56));
+        AssignString((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
+        AssignString((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
+        AssignString((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
+        AssignString((ATL.cc*)((nint)self+44), (ATL.cc*)((nint)other+44));
+        AssignString((ATL.cc*)((nint)self+48), (ATL.cc*)((nint)other+48));
+        AssignString((ATL.cc*)((nint)self+52), (ATL.cc*)((nint)other+52));
+        AssignString((ATL.cc*)((nint)self+56), (ATL.cc*)((nint)other+56));
         *(int*)((nint)self+60) = *(int*)((nint)other+60);
         return self;
     }
@@ -780,7 +780,7 @@ internal partial class Module1
 
     /// <summary>
     /// Import parameters follow bar's pattern with a different layout. First come the container at
-    /// 4, the int at 16 from other+12+4 and the container at 24 from other+20+4. Then come four bsb
+    /// 4, the int at 16 from other+12+4 and the container at 24 from other+20+4. Then come four AssignString
     /// slots from 32 to 44, a byte at 48 and ints at 52 and 56.
     /// </summary>
     internal static unsafe BAMI.ImportParameters* bay(BAMI.ImportParameters* self, BAMI.ImportParameters* other)
@@ -805,10 +805,10 @@ internal partial class Module1
             secondSection = null;
         }
         bci((std.cv*)((nint)self+24), (std.cv*)((nint)secondSection+4));
-        bsb((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
-        bsb((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
-        bsb((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
-        bsb((ATL.cc*)((nint)self+44), (ATL.cc*)((nint)other+44));
+        AssignString((ATL.cc*)((nint)self+32), (ATL.cc*)((nint)other+32));
+        AssignString((ATL.cc*)((nint)self+36), (ATL.cc*)((nint)other+36));
+        AssignString((ATL.cc*)((nint)self+40), (ATL.cc*)((nint)other+40));
+        AssignString((ATL.cc*)((nint)self+44), (ATL.cc*)((nint)other+44));
         *(byte*)((nint)self+48) = *(byte*)((nint)other+48);
         *(int*)((nint)self+52) = *(int*)((nint)other+52);
         *(int*)((nint)self+56) = *(int*)((nint)other+56);
@@ -860,7 +860,7 @@ internal partial class Module1
 
     /// <summary>
     /// Copies stream parameters. The steps are: the container at 4 through bci, the int at 16 from
-    /// other+12+4, the bsb slots at 20 and 24, and the plain ints at 28 and 32.
+    /// other+12+4, the AssignString slots at 20 and 24, and the plain ints at 28 and 32.
     /// </summary>
     internal static unsafe BAMI.StreamDatabaseParameters* bbj(BAMI.StreamDatabaseParameters* self, BAMI.StreamDatabaseParameters* other)
     {
@@ -875,8 +875,8 @@ internal partial class Module1
             section = null;
         }
         *(int*)((nint)self+16) = *(int*)((nint)section+4);
-        bsb((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
-        bsb((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
+        AssignString((ATL.cc*)((nint)self+20), (ATL.cc*)((nint)other+20));
+        AssignString((ATL.cc*)((nint)self+24), (ATL.cc*)((nint)other+24));
         *(int*)((nint)self+28) = *(int*)((nint)other+28);
         *(int*)((nint)self+32) = *(int*)((nint)other+32);
         return self;
