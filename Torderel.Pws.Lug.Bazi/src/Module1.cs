@@ -587,10 +587,10 @@ internal partial class Module1
     /// handle at offset 4 and retargets self's own handle at offset 4 to that object. Self keeps
     /// its handle, so no handle is allocated or freed, and both wrappers then share one handler.
     /// </summary>
-    internal static unsafe BAMI.RequestCCHistHandler* azg(BAMI.RequestCCHistHandler* self, BAMI.RequestCCHistHandler* other)
+    internal static unsafe BAMI.RequestCCHistHandler* AssignRequestCCHistHandler(BAMI.RequestCCHistHandler* self, BAMI.RequestCCHistHandler* other)
     {
         IntPtr pointer;
-        Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler handler = bdf((cu*)((nint)other+4));
+        Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler handler = GetBackupEntryInfoHandler((cu*)((nint)other+4));
         // Self's word at offset 4 must already hold a live handle, because the value is
         // reinterpreted as a GCHandle and its Target is set.
         pointer = new IntPtr(*(int*)((nint)self+4));
@@ -600,12 +600,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same retargeting as azg, for the data handler behind the handle at offset 4.
+    /// Same retargeting as AssignRequestCCHistHandler, for the data handler behind the handle at offset 4.
     /// </summary>
-    internal static unsafe BAMI.RequestCCDataHandler* azj(BAMI.RequestCCDataHandler* self, BAMI.RequestCCDataHandler* other)
+    internal static unsafe BAMI.RequestCCDataHandler* AssignRequestCCDataHandler(BAMI.RequestCCDataHandler* self, BAMI.RequestCCDataHandler* other)
     {
         IntPtr pointer;
-        Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler handler = bde((ct*)((nint)other+4));
+        Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler handler = GetBackupEntryDataHandler((ct*)((nint)other+4));
         pointer = new IntPtr(*(int*)((nint)self+4));
         GCHandle handle = (GCHandle)pointer;
         handle.Target = handler;
@@ -613,12 +613,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same retargeting as azg, for the productivity handler.
+    /// Same retargeting as AssignRequestCCHistHandler, for the productivity handler.
     /// </summary>
-    internal static unsafe BAMI.RequestProductivityHandler* azm(BAMI.RequestProductivityHandler* self, BAMI.RequestProductivityHandler* other)
+    internal static unsafe BAMI.RequestProductivityHandler* AssignRequestProductivityHandler(BAMI.RequestProductivityHandler* self, BAMI.RequestProductivityHandler* other)
     {
         IntPtr pointer;
-        Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler handler = bdd((cs*)((nint)other+4));
+        Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler handler = GetProductivityHandler((cs*)((nint)other+4));
         pointer = new IntPtr(*(int*)((nint)self+4));
         GCHandle handle = (GCHandle)pointer;
         handle.Target = handler;
@@ -627,11 +627,11 @@ internal partial class Module1
 
     /// <summary>
     /// Relies on the reset handler keeping the same handle at offset 4 as the data handler, so
-    /// azj's retargeting applies unchanged.
+    /// AssignRequestCCDataHandler's retargeting applies unchanged.
     /// </summary>
-    internal static unsafe BAMI.ResetCCEntryStatusHandler* azp(BAMI.ResetCCEntryStatusHandler* self, BAMI.ResetCCEntryStatusHandler* other)
+    internal static unsafe BAMI.ResetCCEntryStatusHandler* AssignResetCCEntryStatusHandler(BAMI.ResetCCEntryStatusHandler* self, BAMI.ResetCCEntryStatusHandler* other)
     {
-        azj((BAMI.RequestCCDataHandler*)self, (BAMI.RequestCCDataHandler*)other);
+        AssignRequestCCDataHandler((BAMI.RequestCCDataHandler*)self, (BAMI.RequestCCDataHandler*)other);
         return self;
     }
 
@@ -901,7 +901,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe cs* bbr(cs* self, Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler value)
+    internal static unsafe cs* SetProductivityHandler(cs* self, Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler value)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -915,7 +915,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void bbs(cs* self)
+    internal static unsafe void FreeProductivityHandlerHandle(cs* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -928,7 +928,7 @@ internal partial class Module1
     /// value. Each wrapper thus owns and frees its own handle while both reach the same object.
     /// </summary>
     [SpecialName]
-    internal static unsafe cs* bbt(cs* self, cs* other)
+    internal static unsafe cs* AllocProductivityHandlerHandle(cs* self, cs* other)
     {
         IntPtr sourcePointer = new IntPtr(*(int*)other);
         IntPtr copy;
@@ -939,12 +939,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// bbu, bbv and bbw do for the data-handler slot what bbr, bbs and bbt do for the productivity
+    /// SetBackupEntryDataHandler, FreeBackupEntryDataHandlerHandle and AllocBackupEntryDataHandlerHandle do for the data-handler slot what SetProductivityHandler, FreeProductivityHandlerHandle and AllocProductivityHandlerHandle do for the productivity
     /// slot.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ct* bbu(ct* self, Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler value)
+    internal static unsafe ct* SetBackupEntryDataHandler(ct* self, Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler value)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -954,7 +954,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void bbv(ct* self)
+    internal static unsafe void FreeBackupEntryDataHandlerHandle(ct* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -963,7 +963,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe ct* bbw(ct* self, ct* other)
+    internal static unsafe ct* AllocBackupEntryDataHandlerHandle(ct* self, ct* other)
     {
         IntPtr sourcePointer = new IntPtr(*(int*)other);
         IntPtr copy;
@@ -974,12 +974,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// bbx, bby and bbz repeat the same set, target, free and copy pattern for the backup-info
+    /// SetBackupEntryInfoHandler, FreeBackupEntryInfoHandlerHandle and AllocBackupEntryInfoHandlerHandle repeat the same set, target, free and copy pattern for the backup-info
     /// handler slot.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe cu* bbx(cu* self, Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler value)
+    internal static unsafe cu* SetBackupEntryInfoHandler(cu* self, Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler value)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -989,7 +989,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void bby(cu* self)
+    internal static unsafe void FreeBackupEntryInfoHandlerHandle(cu* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -998,7 +998,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe cu* bbz(cu* self, cu* other)
+    internal static unsafe cu* AllocBackupEntryInfoHandlerHandle(cu* self, cu* other)
     {
         IntPtr sourcePointer = new IntPtr(*(int*)other);
         IntPtr copy;
@@ -1112,7 +1112,7 @@ internal partial class Module1
     /// target of another type makes the cast throw.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler bdd(cs* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler GetProductivityHandler(cs* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1120,7 +1120,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler bde(ct* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler GetBackupEntryDataHandler(ct* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1128,7 +1128,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler bdf(cu* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler GetBackupEntryInfoHandler(cu* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1239,37 +1239,37 @@ internal partial class Module1
     /// background task with no error. The handler object must also be an IBackgroundTask, or the
     /// cast throws.
     /// </summary>
-    internal static unsafe void bhk(BAMI.RequestCCHistHandler* self)
+    internal static unsafe void CompleteCCHistRequest(BAMI.RequestCCHistHandler* self)
     {
-        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)bic((cu*)((nint)self+4))).Complete();
+        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)AccessBackupEntryInfoHandler((cu*)((nint)self+4))).Complete();
     }
 
     /// <summary>
     /// Failure path. It converts the native error text with CLIP.ConvStringUnman2Man and completes
     /// the task with an Exception whose message contains that text.
     /// </summary>
-    internal static unsafe void bhk(BAMI.RequestCCHistHandler* self, int statusCode, sbyte* errorText)
+    internal static unsafe void CompleteCCHistRequest(BAMI.RequestCCHistHandler* self, int statusCode, sbyte* errorText)
     {
         string message = CLIP.ConvStringUnman2Man(errorText);
         // In the format, {0} is a line break, {1} the converted text and {2} the status code. The
         // code therefore sits on its own line, and the text follows after an empty line.
         message = string.Format("Das Abrufen der Sicherungsinformationen hat einen Fehler verursacht.{0}Fehlercode {2}{0}{0}{1}", Environment.NewLine, message, statusCode);
         Exception exception = new Exception(message);
-        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)bic((cu*)((nint)self+4))).Complete(exception);
+        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)AccessBackupEntryInfoHandler((cu*)((nint)self+4))).Complete(exception);
     }
 
     /// <summary>
-    /// Success completion for the data-handler request, read from offset 4; bht does the same for
+    /// Success completion for the data-handler request, read from offset 4; CompleteProductivityRequest does the same for
     /// the productivity request.
     /// </summary>
-    internal static unsafe void bhr(BAMI.RequestCCDataHandler* self)
+    internal static unsafe void CompleteCCDataRequest(BAMI.RequestCCDataHandler* self)
     {
-        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)bib((ct*)((nint)self+4))).Complete();
+        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)AccessBackupEntryDataHandler((ct*)((nint)self+4))).Complete();
     }
 
-    internal static unsafe void bht(BAMI.RequestProductivityHandler* self)
+    internal static unsafe void CompleteProductivityRequest(BAMI.RequestProductivityHandler* self)
     {
-        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)bia((cs*)((nint)self+4))).Complete();
+        ((Torderel.Pws.Lug.Bazi.IBackgroundTask)AccessProductivityHandler((cs*)((nint)self+4))).Complete();
     }
 
     internal static unsafe void bhz(std.hh* self)
@@ -1278,11 +1278,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// bia, bib and bic read the handler behind the handle in the first word, just as bdd, bde and
-    /// bdf do.
+    /// AccessProductivityHandler, AccessBackupEntryDataHandler and AccessBackupEntryInfoHandler read the handler behind the handle in the first word, just as GetProductivityHandler, GetBackupEntryDataHandler and
+    /// GetBackupEntryInfoHandler do.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler bia(cs* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestProductivityInfosHandler AccessProductivityHandler(cs* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1295,7 +1295,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe cs* bbt(cs* self)
+    internal static unsafe cs* AllocProductivityHandlerHandle(cs* self)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)pointer;
@@ -1303,7 +1303,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler bib(ct* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryDataHandler AccessBackupEntryDataHandler(ct* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1312,7 +1312,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe ct* bbw(ct* self)
+    internal static unsafe ct* AllocBackupEntryDataHandlerHandle(ct* self)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)pointer;
@@ -1320,7 +1320,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler bic(cu* self)
+    internal static unsafe Torderel.Pws.Lug.Bazi.IRequestBackupEntryInfoHandler AccessBackupEntryInfoHandler(cu* self)
     {
         IntPtr pointer = new IntPtr(*(int*)self);
         GCHandle handle = (GCHandle)pointer;
@@ -1329,7 +1329,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe cu* bbz(cu* self)
+    internal static unsafe cu* AllocBackupEntryInfoHandlerHandle(cu* self)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)pointer;
