@@ -636,15 +636,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Getter for the update-function pointer at offset 4; azu overwrites it without touching the
+    /// Getter for the update-function pointer at offset 4; SetUpdateFunction overwrites it without touching the
     /// previous pointer.
     /// </summary>
-    internal static unsafe std.bt* azt(BAMI.ProgressUpdateContainer* self)
+    internal static unsafe std.bt* GetUpdateFunction(BAMI.ProgressUpdateContainer* self)
     {
         return *(std.bt**)((nint)self+4);
     }
 
-    internal static unsafe void azu(BAMI.ProgressUpdateContainer* self, std.bt* pFunc)
+    internal static unsafe void SetUpdateFunction(BAMI.ProgressUpdateContainer* self, std.bt* pFunc)
     {
         *(std.bt**)((nint)self+4) = pFunc;
     }
